@@ -1,0 +1,62 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.Configuration;
+using System.Web.UI.HtmlControls;
+using System.Data;
+using System.Data.SqlClient;
+
+public partial class employeepaidsalaryreport : System.Web.UI.Page
+{
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
+    }
+   
+    /// <summary>
+    /// Builds the table rows as one HTML string; the markup around it supplies the table element
+    /// and header, and no rows yields an empty string.
+    /// </summary>
+    public string getattendance()
+    {
+        string str1="";
+        // cmd and sdr are static, so one instance is shared by every request running this page at
+        // the same time.
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOpaidsalarylist";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+                if (sdr.HasRows)
+                {
+                    while (sdr.Read())
+                    {
+                        // Convert.ToInt16 overflows once the serial number passes 32767.
+                        int sno = Convert.ToInt16(sdr[0]);
+                        // Every value read from the database is HTML-encoded before it goes into
+                        // the markup.
+                        String EmployeeName = Server.HtmlEncode(Convert.ToString(sdr[1])),
+                               EmployeeType = Server.HtmlEncode(Convert.ToString(sdr[2])), 
+                               billamount = Server.HtmlEncode(Convert.ToString(sdr[3])),
+                               strdate = Server.HtmlEncode(Convert.ToDateTime(sdr[4]).ToLongDateString()),
+                               accoutnholderWID = Server.HtmlEncode(Convert.ToString(sdr[5])),
+                               description = Server.HtmlEncode(Convert.ToString(sdr[6]));
+                        // The column order here has to match the header cells in the page markup.
+                        str1 += "<tr><td>" + sno + "</td><td>" + EmployeeName + "</td><td>" + EmployeeType + "</td><td>"  + billamount + " Rs</td><td>" + strdate + "</td><td>" + accoutnholderWID + "</td><td>" + description + "</td></tr>";
+                    }
+                }
+            }
+        }
+        return str1;
+    }
+}

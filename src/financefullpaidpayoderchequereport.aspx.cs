@@ -1,0 +1,66 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data;
+using System.Data.SqlClient;
+
+public partial class financefullpaidpayoderchequereport : System.Web.UI.Page
+{
+
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+
+    
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+
+    }
+
+
+
+    public String getattendance()
+    {
+        string content = "";
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = System.Data.CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOfetchpaidchequefullpaidfinancereport";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+
+                if (sdr.HasRows == true)
+                {
+                    while (sdr.Read())
+                    {
+                        int EmployeeId = Convert.ToInt16(sdr[0]);
+                        String EmployeeName = Convert.ToString(sdr[1]);
+
+                        String UtilityType = Convert.ToString(sdr[2]);
+                       
+                        String Amount = Convert.ToString(sdr[3]);
+                        String CPaid = Convert.ToString(sdr[4]);
+                        DateTime Paiddate = Convert.ToDateTime(sdr[5]);
+                        String SPaiddate = Paiddate.ToLongDateString();
+                        String Branch = Convert.ToString(sdr[6]);
+                        DateTime paid = Convert.ToDateTime(sdr[7]);
+                        String paidd = paid.ToShortDateString();
+                        String Paymentmethod = Convert.ToString(sdr[8]);
+                        String Bank = Convert.ToString(sdr[9]);
+                        String Accountowner = Convert.ToString(sdr[10]);
+
+
+                        content = content + "<tr><td>" + EmployeeId + "</td><td>" + HttpUtility.HtmlEncode(EmployeeName) + "</td><td>" + HttpUtility.HtmlEncode(UtilityType) + "</td><td>" + HttpUtility.HtmlEncode(Amount) + " Rs</td><td>" + HttpUtility.HtmlEncode(CPaid) + " Rs</td><td>" + HttpUtility.HtmlEncode(SPaiddate) + "</td><td>" + HttpUtility.HtmlEncode(Branch) + "</td><td>" +HttpUtility.HtmlEncode(Bank)+"</td><td>"+ HttpUtility.HtmlEncode(Paymentmethod) + "</td><td>" +HttpUtility.HtmlEncode(paidd)+"</td><td>" +HttpUtility.HtmlEncode(Accountowner)+ "</td></tr>";
+                    }
+                }
+
+
+            }
+
+
+            return content;
+        }
+    }
+}

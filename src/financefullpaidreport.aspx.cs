@@ -1,0 +1,64 @@
+using System;
+using System.Web;
+using System.Data;
+using System.Data.SqlClient;
+public partial class financefullpaidreport : System.Web.UI.Page
+{
+    /// <summary>
+    /// Shared static fields serve every request to this page.
+    /// </summary>
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
+
+    }
+    /// <summary>
+    /// Returns one row per fully paid bill; empty when none are paid.
+    /// </summary>
+    public string getattendance()
+    {
+        string rowdata = "";
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOfetchpaidfinancereport";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+                if (sdr.HasRows == true)
+                {
+                    while (sdr.Read() == true)
+                    {
+                        int id = Convert.ToInt16(sdr[0]);
+                        string billname = Convert.ToString(sdr[1]);
+                        string methodtype = Convert.ToString(sdr[2]);
+                        DateTime paiddate1 = Convert.ToDateTime(sdr[3]);
+                        // The paid date uses the short format while the cheque date uses the long
+                        // one.
+                        string paiddate = paiddate1.ToShortDateString();
+                        string cheqname = Convert.ToString(sdr[4]);
+                        string cheqamount = Convert.ToString(sdr[5]);
+                        // Convert.ToDateTime gives DateTime.MinValue for DBNull, so a payment with
+                        // no cheque date shows that minimum date instead of failing.
+                        DateTime cheqdatetime1 = Convert.ToDateTime(sdr[6]);
+                        string cheqdatetime = cheqdatetime1.ToLongDateString();
+                        string banknaem = Convert.ToString(sdr[7]);
+                        string status = Convert.ToString(sdr[8]);
+                        // Every text cell goes through HtmlEncode; only the numeric id is written
+                        // raw.
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(billname) + "</td><td>" + HttpUtility.HtmlEncode(methodtype) + "</td><td>" + HttpUtility.HtmlEncode(paiddate) + "</td><td>" + HttpUtility.HtmlEncode(cheqname) + "</td><td>" + HttpUtility.HtmlEncode(cheqamount) + "</td><td>" + HttpUtility.HtmlEncode(cheqdatetime) + "</td><td>" + HttpUtility.HtmlEncode(banknaem) + "</td><td>" + HttpUtility.HtmlEncode(status) + "</td></tr>";
+                    }
+                }
+            }
+        }
+        return rowdata;
+    }
+}

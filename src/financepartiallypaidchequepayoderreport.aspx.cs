@@ -1,0 +1,65 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.Configuration;
+using System.Web.UI.HtmlControls;
+using System.Data;
+using System.Data.SqlClient;
+
+public partial class financepartiallypaidchequepayoderreport : System.Web.UI.Page
+{
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
+    }
+   
+    /// <summary>
+    /// Uses the same static cmd and sdr pattern as the paid salary report, so concurrent requests
+    /// share one command and reader.
+    /// </summary>
+    public string getattendance()
+    {
+        string str1 = "";
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOfetchpaidchequepartiallypaidfinancereport";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+                if (sdr.HasRows)
+                {
+                    while (sdr.Read())
+                    {
+                        // The serial number is read as a 16-bit value and overflows above 32767.
+                        int sno = Convert.ToInt16(sdr[0]);
+                        String co = Server.HtmlEncode(Convert.ToString(sdr[1])),
+                               comments = Server.HtmlEncode(Convert.ToString(sdr[2])),
+                               financename = Server.HtmlEncode(Convert.ToString(sdr[3])), 
+                               financeamount = Server.HtmlEncode(Convert.ToString(sdr[4])),
+                               strduedate = Server.HtmlEncode(Convert.ToDateTime(sdr[5]).ToLongDateString()),
+                               chequeno = Server.HtmlEncode(Convert.ToString(sdr[6])),
+                               stramountpaiddate = Server.HtmlEncode(Convert.ToDateTime(sdr[7]).ToShortDateString()),
+                                amounts = Server.HtmlEncode(Convert.ToString(sdr[8])),
+                               minus = Server.HtmlEncode(Convert.ToString(sdr[9])),
+                               desc = Server.HtmlEncode(Convert.ToString(sdr[10]));
+                        // Cells are written in a different order from the reader columns: minus
+                        // goes before amounts, and the paid date comes after both. The header
+                        // markup has to follow this order.
+                        str1 += "<tr><td>" + sno + "</td><td>" + co + "</td><td>" + comments + "</td><td>" + financename + " Rs</td><td>" + financeamount + " Rs</td><td>" + strduedate + "</td><td>" + chequeno + "</td><td>" + minus + "</td><td>" + amounts + "</td><td>" + stramountpaiddate + "</td><td>" + desc + "</td></tr>";
+
+                    }
+                }
+            }
+        }
+        return str1;
+    }
+}

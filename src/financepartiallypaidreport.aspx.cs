@@ -1,0 +1,73 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Data;
+using System.Data.SqlClient;
+
+public partial class financepartiallypaidreport : System.Web.UI.Page
+{
+
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+
+        }
+    }
+
+
+
+    public String getattendance()
+    {
+        string content = "";
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = System.Data.CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOfetchpartiallypaidfinancereport";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+
+                if (sdr.HasRows == true)
+                {
+                    while (sdr.Read())
+                    {
+                        int EmployeeId = Convert.ToInt16(sdr[0]);
+                        String EmployeeName = Convert.ToString(sdr[1]);
+
+                        String UtilityType = Convert.ToString(sdr[2]);
+                       
+                        DateTime Paiddate = Convert.ToDateTime(sdr[3]);
+                        String short1 = Paiddate.ToShortDateString();
+                        String Amount = Convert.ToString(sdr[4]);
+                        String CPaid = Convert.ToString(sdr[5]);
+                        
+                        DateTime Billpaiddate = Convert.ToDateTime(sdr[6]);
+
+                        String SPaiddate = Billpaiddate.ToLongDateString();
+                        String Branch = Convert.ToString(sdr[7]);
+                        
+                        String Paymentmethod = Convert.ToString(sdr[8]);
+                        String Bank = Convert.ToString(sdr[9]);
+
+
+                        content = content + "<tr><td>" + EmployeeId + "</td><td>" + HttpUtility.HtmlEncode(EmployeeName) + "</td><td>" + HttpUtility.HtmlEncode(UtilityType) + "</td><td>" +HttpUtility.HtmlEncode(short1)+"</td><td>"+ HttpUtility.HtmlEncode(Amount) + "</td><td>" + HttpUtility.HtmlEncode(CPaid) + "</td><td>" + HttpUtility.HtmlEncode(SPaiddate) + "</td><td>"+ HttpUtility.HtmlEncode(Branch) + "</td><td>" +HttpUtility.HtmlEncode(Paymentmethod)+"</td><td>"+ HttpUtility.HtmlEncode(Bank) + "</td></tr>";
+                    }
+                }
+
+
+            }
+
+
+            return content;
+        }
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using System.Web;
+using System.Data;
+using System.Data.SqlClient;
+public partial class financeunpaidreport : System.Web.UI.Page
+{
+    /// <summary>
+    /// Static, so one command and reader are shared by all requests to this page.
+    /// </summary>
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
+
+    }
+    /// <summary>
+    /// Returns table rows for unpaid bills; the empty string means no unpaid bills.
+    /// </summary>
+    public string getattendance()
+    {
+        string rowdata = "";
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOfetchunpaidfinancereport";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+                if (sdr.HasRows == true)
+                {
+                    while (sdr.Read() == true)
+                    {
+                        // Int16 conversion limits ids to 32767; larger ids throw.
+                        int id = Convert.ToInt16(sdr[0]);
+                        string billname = Convert.ToString(sdr[1]);
+                        DateTime issuedate1 = Convert.ToDateTime(sdr[2]);
+                        string issuedate = issuedate1.ToLongDateString();
+                        // Amounts and due date are kept as database text, so their format is
+                        // whatever ToString gives for the column type.
+                        string AmountWithinTheDatebefore = Convert.ToString(sdr[3]);
+                        string Amountwithinthedateafter = Convert.ToString(sdr[4]);
+                        string duedate = Convert.ToString(sdr[5]);
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(billname) + "</td><td>" + HttpUtility.HtmlEncode(issuedate) + "</td><td>" + HttpUtility.HtmlEncode(AmountWithinTheDatebefore) + "</td><td>" + HttpUtility.HtmlEncode(Amountwithinthedateafter) + "</td><td>" + HttpUtility.HtmlEncode(duedate) + "</td></tr>";
+                    }
+                }
+            }
+        }
+        return rowdata;
+    }
+}

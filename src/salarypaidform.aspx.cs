@@ -1,0 +1,140 @@
+using System;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.Configuration;
+using System.Web.UI.HtmlControls;
+using System.Data;
+using System.Data.SqlClient;
+
+
+public partial class salarypaidform : System.Web.UI.Page
+{
+    Main vs = new Main();
+    PropertiesLayer p = new PropertiesLayer();
+    DataTable table = new DataTable();
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+            if (!IsPostBack)
+            {
+                Slctemp.DataSource = Dropdown.GetGMOsalaryemployeefuelname();
+                Slctemp.DataTextField = "Text";
+                Slctemp.DataValueField = "Value";
+                Slctemp.DataBind();
+                slctbank.DataSource = Dropdown.seniormanagerbankname();
+                slctbank.DataTextField = "Text";
+                slctbank.DataValueField = "Value";
+                slctbank.DataBind();
+                slctmethod.DataSource = Dropdown.GMOpaymentmethod();
+                slctmethod.DataTextField = "Text";
+                slctmethod.DataValueField = "Value";
+                slctmethod.DataBind();
+            }
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
+    }
+
+
+
+    /// <summary>
+    /// The month has to be chosen before the employee, because the lookup for the salary, rate and
+    /// attendance uses slctmnth as it is at that moment.
+    /// </summary>
+    protected void Slctemp_TextChanged(object sender, EventArgs e)
+    {
+        p.strmonth = Convert.ToString(slctmnth.Value);
+        p.intempid = Convert.ToInt16(Slctemp.SelectedValue);
+        table = vs.empsalpaidform(p);
+        if (table.Rows.Count > 0)
+        {
+            // The columns are assigned out of order: 0 is salary, 1 is per day, 2 is calculated, 3
+            // is attendance and 4 is the day count.
+            txtcalculated.Value = table.Rows[0][2].ToString().Trim();
+            txtsalary.Value = table.Rows[0][0].ToString().Trim();
+            txtperday.Value = table.Rows[0][1].ToString().Trim();
+            txtdays.Value = table.Rows[0][4].ToString().Trim() + " Days Present";
+            txtattendace.Value = table.Rows[0][3].ToString().Trim();
+        }
+    }
+
+    protected void slctmethod_TextChanged(object sender, EventArgs e)
+    {
+        if (slctmethod.SelectedIndex == 1)
+        {
+            pnlcheque.Visible = true;
+        }
+        else if (slctmethod.SelectedIndex == 2)
+        {
+            pnlcheque.Visible = true;
+        }
+        else if (slctmethod.SelectedIndex == 3)
+        {
+            pnlcheque.Visible = false;
+        }
+        else if (slctmethod.SelectedIndex == 0)
+        {
+            pnlcheque.Visible = false;
+        }
+    }
+
+    protected void btnsubmit_Click(object sender, EventArgs e)
+    {
+        if (pnlcheque.Visible)
+        {
+            // The month text is joined to the current year taken from the server clock. A January
+            // payment for December therefore gets the new year.
+            p.monthyear = slctmnth.Value + System.DateTime.Now.Year;
+            p.paidamount = Convert.ToInt64(txtamountpaid.Value);
+            p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
+            p.EmployeeID = Convert.ToInt16(Slctemp.SelectedValue);
+            p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
+            p.accountowner= Convert.ToString(slctchequeowner.Value);
+            p.cheqno = txtcheqno.Value;
+            p.cheqname = txtcheqname.Value;
+            p.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
+            p.bank = Convert.ToInt16(slctbank.Value);
+            vs.GMOsalarypaidinsertform(p);
+            // All three lists are rebound after saving, which resets the selections for the next
+            // entry.
+            Slctemp.DataSource = Dropdown.GetGMOsalaryemployeefuelname();
+            Slctemp.DataTextField = "Text";
+            Slctemp.DataValueField = "Value";
+            Slctemp.DataBind();
+            slctbank.DataSource = Dropdown.seniormanagerbankname();
+            slctbank.DataTextField = "Text";
+            slctbank.DataValueField = "Value";
+            slctbank.DataBind();
+            slctmethod.DataSource = Dropdown.GMOpaymentmethod();
+            slctmethod.DataTextField = "Text";
+            slctmethod.DataValueField = "Value";
+            slctmethod.DataBind();
+        }
+        else if (!pnlcheque.Visible)
+        {
+            // The cash path sends no bank or cheque fields, and uses GMOsalarypaidinsertformcash.
+            p.monthyear = slctmnth.Value + System.DateTime.Now.Year;
+            p.paidamount = Convert.ToInt64(txtamountpaid.Value);
+            p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
+            p.EmployeeID = Convert.ToInt16(Slctemp.SelectedValue);
+            p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
+            vs.GMOsalarypaidinsertformcash(p);
+            Slctemp.DataSource = Dropdown.GetGMOsalaryemployeefuelname();
+            Slctemp.DataTextField = "Text";
+            Slctemp.DataValueField = "Value";
+            Slctemp.DataBind();
+            slctbank.DataSource = Dropdown.seniormanagerbankname();
+            slctbank.DataTextField = "Text";
+            slctbank.DataValueField = "Value";
+            slctbank.DataBind();
+            slctmethod.DataSource = Dropdown.GMOpaymentmethod();
+            slctmethod.DataTextField = "Text";
+            slctmethod.DataValueField = "Value";
+            slctmethod.DataBind();
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Web;
+using System.Data;
+using System.Data.SqlClient;
+
+public partial class utilitypartiallypaidreport : System.Web.UI.Page
+{
+    /// <summary>
+    /// These static fields are shared by every request in the application, not kept per page
+    /// instance.
+    /// </summary>
+    private static SqlCommand cmd;
+    private static SqlDataReader sdr;
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
+
+    }
+    /// <summary>
+    /// Builds the table body as raw HTML rows, one per part-paid utility bill; the result is empty
+    /// when the procedure returns no rows.
+    /// </summary>
+    public string getbill()
+    {
+        string rowdata = "";
+        using (cmd = new SqlCommand())
+        {
+            cmd.CommandType = CommandType.StoredProcedure;
+            cmd.CommandText = "sp_GMOpartiallypaidutilitybillreport";
+            cmd.Connection = Getconnected.getconnecting();
+            using (sdr = cmd.ExecuteReader())
+            {
+                if (sdr.HasRows == true)
+                {
+                    while (sdr.Read() == true)
+                    {
+                        // Convert.ToInt16 throws once an id passes 32767, even though the result
+                        // is stored in an int.
+                        int id = Convert.ToInt16(sdr[0]);
+                        string billname = Convert.ToString(sdr[1]);
+                        // Amounts are read through ToInt32, so a value above 2,147,483,647 throws
+                        // before it is widened to long.
+                        long PeriodBillAmount = Convert.ToInt32(sdr[2]);
+                        long PaidAmount = Convert.ToInt32(sdr[3]);
+                        DateTime startdate1 = Convert.ToDateTime(sdr[4]);
+                        string startdate = startdate1.ToLongDateString();
+                        DateTime enddate1 = Convert.ToDateTime(sdr[5]);
+                        string enddate = enddate1.ToLongDateString();
+                        string category = sdr[6].ToString();
+                        string paid = sdr[7].ToString();
+                        // Text columns go through HtmlEncode; id and amounts are numbers, so they
+                        // are written as they are.
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(billname) + "</td><td>" + PeriodBillAmount + " Rs</td><td>" + PaidAmount + " Rs</td><td>" + HttpUtility.HtmlEncode(startdate) + "</td><td>" + HttpUtility.HtmlEncode(enddate) + "</td><td>" + HttpUtility.HtmlEncode(category) + "</td><td>" + HttpUtility.HtmlEncode(paid) + "</td></tr>";
+                    }
+                }
+            }
+        }
+        return rowdata;
+    }
+}

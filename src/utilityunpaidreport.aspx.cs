@@ -1,0 +1,74 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Security;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+    public partial class utilityunpaidreport : System.Web.UI.Page
+    {
+        /// <summary>
+        /// Static fields are shared by every request to this page, so concurrent calls to getbill
+        /// reassign the same command and reader.
+        /// </summary>
+        private static SqlCommand cmd;
+        private static SqlDataReader sdr;
+
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+            // Both session keys must be set; either one missing sends the user to the login page.
+            if (Session["username"] != null && Session["password"] != null)
+            {
+                
+
+            }
+            else
+            {
+                Response.Redirect("login.aspx");
+            }
+
+        }
+        /// <summary>
+        /// Returns the unpaid bills as HTML table rows, or an empty string when the procedure
+        /// returns no rows.
+        /// </summary>
+        public string getbill()
+        {
+            string utilitytable = "";
+            using (cmd = new SqlCommand())
+            {
+                cmd.CommandType = CommandType.StoredProcedure;
+                cmd.CommandText = "sp_GMOunpaidutilitybillreport";
+                cmd.Connection = Getconnected.getconnecting();
+                using (sdr = cmd.ExecuteReader())
+                {
+                    if (sdr.HasRows)
+                    {
+                        while (sdr.Read())
+                        {
+
+                            // Convert.ToInt16 throws OverflowException for ids above 32767.
+                            int utilityid = Convert.ToInt16(sdr[0]);
+                            string utilityname = Convert.ToString(sdr[1]);
+                            // Convert.ToInt32 throws for bills beyond the int range even though
+                            // the target is long.
+                            long total_bill = Convert.ToInt32(sdr[2]);
+                            string paid =Convert.ToString(sdr[3]);
+                            string date1 = Convert.ToDateTime(sdr[4]).ToLongDateString();
+                            string remarks = sdr[5].ToString();
+                            // The id and bill are numbers and go in unencoded; every text column
+                            // is HTML-encoded.
+                            utilitytable += "<tr><td>" + utilityid + "</td><td>" + HttpUtility.HtmlEncode(utilityname) + "</td><td>" + total_bill + " Rs" + "</td><td>" + HttpUtility.HtmlEncode(paid) + " Rs" + "</td><td>" + HttpUtility.HtmlEncode(date1) + "</td><td>" + HttpUtility.HtmlEncode(remarks) + "</td></tr>";
+                        }
+                    }
+                }
+                return utilitytable;
+            }
+        }
+
+    }
