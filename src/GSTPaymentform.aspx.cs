@@ -81,11 +81,10 @@ public partial class GSTPaymentform : System.Web.UI.Page
     {
         if (pnlcheque.Visible)
         {
-            // With a cheque, the bill is marked status 3 if the amount paid is less than either
-            // the before-due or after-due figure, and status 2 otherwise. For example, with 1000
-            // before and 1100 after, paying 1000 gives status 3, because 1100 is still greater
-            // than 1000.
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) > Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) > Convert.ToInt64(txtamount.Value))
+            // With a cheque, the bill is marked status 3 if the amount paid is less than both
+            // the before-due and after-due figures, and status 2 otherwise. For example, with 1000
+            // before and 1100 after, paying 1000 gives status 2, and paying 999 gives status 3.
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) > Convert.ToInt64(txtamount.Value) && Convert.ToInt64(txtamountafterduedate.Value) > Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 3;
             }

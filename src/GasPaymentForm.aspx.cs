@@ -103,9 +103,9 @@ public partial class GasPaymentForm : System.Web.UI.Page
         // cash.
         if (pnlcheque.Visible == true)
         {
-            // Status 3 when either due amount exceeds the cheque, else 2; for example with 5000
-            // before, 5200 after and 5000 paid, 5200 > 5000 gives 3.
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) > Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) > Convert.ToInt64(txtamount.Value))
+            // Status 3 when both due amounts exceed the cheque, else 2; for example with 5000
+            // before, 5200 after and 5000 paid gives 2, and 4999 paid gives 3.
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) > Convert.ToInt64(txtamount.Value) && Convert.ToInt64(txtamountafterduedate.Value) > Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 3;
             }

@@ -1,0 +1,32 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="financepaymentform" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <title>Finance payment</title>
+</head>
+<body>
+    <p><a href="Managerdashboard.aspx">Dashboard</a></p>
+    <h1>Finance payment</h1>
+    <form id="form_advanced_validation" runat="server">
+        <p>Record <asp:DropDownList ID="Slctbil" runat="server" AutoPostBack="true" OnTextChanged="Slctbil_TextChanged" /></p>
+        <p>Due date <input type="text" id="txtduedate" runat="server" readonly="readonly" /></p>
+        <p>Comments <textarea id="txtcomments" runat="server"></textarea></p>
+        <p>Amount <input type="text" id="txtamoount" runat="server" readonly="readonly" /></p>
+        <p>Remaining <input type="text" id="txtremaining" runat="server" readonly="readonly" /></p>
+        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnTextChanged="slctmethod_TextChanged" /></p>
+        <asp:Panel ID="pnlcheque" runat="server" Visible="false">
+            <p>Cheque / pay order number <input type="text" id="txtcheqno" runat="server" /></p>
+            <p>Name on cheque <input type="text" id="txtcheqname" runat="server" /></p>
+            <p>Cheque date (yyyy-mm-dd) <asp:TextBox ID="txtchequedate" runat="server" /></p>
+            <p>Bank <select id="slctbank" runat="server"></select></p>
+            <p>Account owner <select id="slctchequeowner" runat="server">
+                <option value="Company">Company</option>
+                <option value="General Manager">General Manager</option>
+            </select></p>
+        </asp:Panel>
+        <p>Amount paid <input type="text" id="txtamountpaid" runat="server" /></p>
+        <p>Paid date (yyyy-mm-dd) <asp:TextBox ID="txtpaiddate" runat="server" /></p>
+        <p><asp:Button ID="btnsubmit" runat="server" Text="Pay" OnClick="btnsubmit_Click" /></p>
+    </form>
+</body>
+</html>
