@@ -8,11 +8,11 @@
     <p><a href="Managerdashboard.aspx">Dashboard</a></p>
     <h1>PTCL bill payment</h1>
     <form id="form_advanced_validation" runat="server">
-        <p>Bill <asp:DropDownList ID="Slctbill" runat="server" AutoPostBack="true" OnTextChanged="Slctbill_TextChanged" /></p>
+        <p>Bill <asp:DropDownList ID="Slctbill" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Slctbill_TextChanged" /></p>
         <p>Amount before due date <input type="text" id="txtauntbeforeduedate" runat="server" readonly="readonly" /></p>
         <p>Amount after due date <input type="text" id="txtamountafterduedate" runat="server" readonly="readonly" /></p>
         <p>Due date <input type="text" id="txtduedate" runat="server" readonly="readonly" /></p>
-        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnTextChanged="slctmethod_TextChanged" /></p>
+        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnSelectedIndexChanged="slctmethod_TextChanged" /></p>
         <asp:Panel ID="pnlcheque" runat="server" Visible="false">
             <p>Cheque / pay order number <input type="text" id="txtcheqno" runat="server" /></p>
             <p>Name on cheque <input type="text" id="txtcheqname" runat="server" /></p>

@@ -46,8 +46,8 @@ public partial class financefullpaidreport : System.Web.UI.Page
                         string paiddate = paiddate1.ToShortDateString();
                         string cheqname = Convert.ToString(sdr[4]);
                         string cheqamount = Convert.ToString(sdr[5]);
-                        // Convert.ToDateTime gives DateTime.MinValue for DBNull, so a payment with
-                        // no cheque date shows that minimum date instead of failing.
+                        // Convert.ToDateTime throws on DBNull, so for a payment with no cheque date
+                        // the procedure gives its paid date.
                         DateTime cheqdatetime1 = Convert.ToDateTime(sdr[6]);
                         string cheqdatetime = cheqdatetime1.ToLongDateString();
                         string banknaem = Convert.ToString(sdr[7]);

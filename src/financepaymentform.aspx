@@ -8,12 +8,12 @@
     <p><a href="Managerdashboard.aspx">Dashboard</a></p>
     <h1>Finance payment</h1>
     <form id="form_advanced_validation" runat="server">
-        <p>Record <asp:DropDownList ID="Slctbil" runat="server" AutoPostBack="true" OnTextChanged="Slctbil_TextChanged" /></p>
+        <p>Record <asp:DropDownList ID="Slctbil" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Slctbil_TextChanged" /></p>
         <p>Due date <input type="text" id="txtduedate" runat="server" readonly="readonly" /></p>
         <p>Comments <textarea id="txtcomments" runat="server"></textarea></p>
         <p>Amount <input type="text" id="txtamoount" runat="server" readonly="readonly" /></p>
         <p>Remaining <input type="text" id="txtremaining" runat="server" readonly="readonly" /></p>
-        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnTextChanged="slctmethod_TextChanged" /></p>
+        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnSelectedIndexChanged="slctmethod_TextChanged" /></p>
         <asp:Panel ID="pnlcheque" runat="server" Visible="false">
             <p>Cheque / pay order number <input type="text" id="txtcheqno" runat="server" /></p>
             <p>Name on cheque <input type="text" id="txtcheqname" runat="server" /></p>

@@ -22,13 +22,13 @@
             <option value="November">November</option>
             <option value="December">December</option>
         </select></p>
-        <p>Employee <asp:DropDownList ID="Slctemp" runat="server" AutoPostBack="true" OnTextChanged="Slctemp_TextChanged" /></p>
+        <p>Employee <asp:DropDownList ID="Slctemp" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Slctemp_TextChanged" /></p>
         <p>Salary <input type="text" id="txtsalary" runat="server" readonly="readonly" /></p>
         <p>Per day <input type="text" id="txtperday" runat="server" readonly="readonly" /></p>
         <p>Days in the month <input type="text" id="txtattendace" runat="server" readonly="readonly" /></p>
         <p>Days present <input type="text" id="txtdays" runat="server" readonly="readonly" /></p>
         <p>Calculated pay <input type="text" id="txtcalculated" runat="server" readonly="readonly" /></p>
-        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnTextChanged="slctmethod_TextChanged" /></p>
+        <p>Payment method <asp:DropDownList ID="slctmethod" runat="server" AutoPostBack="true" OnSelectedIndexChanged="slctmethod_TextChanged" /></p>
         <asp:Panel ID="pnlcheque" runat="server" Visible="false">
             <p>Cheque / pay order number <input type="text" id="txtcheqno" runat="server" /></p>
             <p>Name on cheque <input type="text" id="txtcheqname" runat="server" /></p>
