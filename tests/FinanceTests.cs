@@ -12,7 +12,7 @@ public class FinanceTests
     }
 
     /// <summary>Pays a record on financepaymentform: method 3 is cash, 1 and 2 cheque and pay order.</summary>
-    public static async Task Pay(Site site, string id, string method, long amount)
+    internal static async Task Pay(Site site, string id, string method, long amount)
     {
         await site.Get("financepaymentform.aspx");
         await site.Choose("Slctbil", id);
