@@ -67,7 +67,7 @@ DataTable table = new DataTable();
     }
     protected void Slctbill_TextChanged(object sender, EventArgs e)
     {
-        variables.Billcategory = Convert.ToInt16(Slctbill.SelectedValue);
+        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory=2;
         table = dfc.utilitybill(variables);
         if (table.Rows.Count > 0)
@@ -82,7 +82,7 @@ DataTable table = new DataTable();
 
         if (pnlcheque.Visible == true)
         {
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) == Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) == Convert.ToInt64(txtamount.Value))
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) <= Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) <= Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 2;
             }
@@ -94,7 +94,7 @@ DataTable table = new DataTable();
             }
 
 
-            variables.UBID = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
             variables.methodno = txtcheqno.Value;
             variables.cheqname = txtcheqname.Value;
             variables.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
@@ -106,7 +106,7 @@ DataTable table = new DataTable();
 
 
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
 
             variables.accountowner = Convert.ToString(slctchequeowner.Value);
 
@@ -137,7 +137,7 @@ DataTable table = new DataTable();
         }
         else if(pnlcheque.Visible ==false)
         {
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) == Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) == Convert.ToInt64(txtamount.Value))
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) <= Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) <= Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 2;
             }
@@ -149,7 +149,7 @@ DataTable table = new DataTable();
             }
 
 
-            variables.UBID = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
 
 
             variables.cheqamount = Convert.ToInt64(txtamount.Value);
@@ -159,7 +159,7 @@ DataTable table = new DataTable();
 
 
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
 
 
 

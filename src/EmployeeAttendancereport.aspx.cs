@@ -8,8 +8,8 @@ using System.Data.SqlClient;
 public partial class EmployeeAttendancereport : System.Web.UI.Page
 {
 
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
 
     
 
@@ -42,7 +42,7 @@ public partial class EmployeeAttendancereport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        int EmployeeId = Convert.ToInt16(sdr[0]);
+                        int EmployeeId = Convert.ToInt32(sdr[0]);
                         String EmployeeName = Convert.ToString(sdr[1]);
 
                         DateTime leavedate= Convert.ToDateTime(sdr[2]);

@@ -12,10 +12,10 @@ using System.Web.UI.HtmlControls;
 public partial class EmployeeSalaryReport : System.Web.UI.Page
 {
     /// <summary>
-    /// Shared static fields, so concurrent requests reuse the same command and reader.
+    /// Instance fields, so each request has its own command and reader.
     /// </summary>
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -48,8 +48,8 @@ public partial class EmployeeSalaryReport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        // Ids above 32767 make Convert.ToInt16 throw.
-                        int employeeid = Convert.ToInt16(sdr[0]);
+                        // Ids are read as Int32, the type of the column.
+                        int employeeid = Convert.ToInt32(sdr[0]);
                         string firstname = Convert.ToString(sdr[1]);
                         string lastname = Convert.ToString(sdr[2]);
                         // Numeric and date columns are read as text, so they print as the database

@@ -66,7 +66,7 @@ public partial class GSTPaymentform : System.Web.UI.Page
     {
         // The selected bill id goes into Billcategory, and the category 4 goes into the lowercase
         // billcategory. These are two different properties that differ only by case.
-        variables.Billcategory = Convert.ToInt16(Slctbill.SelectedValue);
+        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 4;
         table = dfc.utilitybill(variables);
         if (table.Rows.Count > 0)
@@ -93,7 +93,7 @@ public partial class GSTPaymentform : System.Web.UI.Page
                 variables.billstatus = 2;
             }
 
-            variables.UBID = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
             variables.methodno = txtcheqno.Value;
             variables.cheqname = txtcheqname.Value;
             variables.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
@@ -101,7 +101,7 @@ public partial class GSTPaymentform : System.Web.UI.Page
             variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
             variables.bank = Convert.ToInt16(slctbank.Value);
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
             variables.accountowner = Convert.ToString(slctchequeowner.Value);
             dfc.GMOutilitybillpaid(variables);
             // The bill list is rebound after saving, so the dropdown reflects the bill's new
@@ -121,10 +121,10 @@ public partial class GSTPaymentform : System.Web.UI.Page
         }
         else if (!pnlcheque.Visible)
         {
-            // The cash path uses the opposite test. Status 2 is set only when the amount matches
-            // one of the two figures exactly, so 1000 against 1000 or 1100 gives status 2, and any
-            // other amount gives status 3.
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) == Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) == Convert.ToInt64(txtamount.Value))
+            // The cash path uses the opposite test. Status 2 is set when the amount reaches one of
+            // the two figures, so 1000 or more against 1000 and 1100 gives status 2, and any lower
+            // amount gives status 3.
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) <= Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) <= Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 2;
             }
@@ -132,11 +132,11 @@ public partial class GSTPaymentform : System.Web.UI.Page
             {
                 variables.billstatus = 3;
             }
-            variables.UBID = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
             variables.cheqamount = Convert.ToInt64(txtamount.Value);
             variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
             dfc.GMOutilitybillcash(variables);
             Slctbill.DataSource = Dropdown.gmoutilitybill(variables);
             Slctbill.DataTextField = "Text";

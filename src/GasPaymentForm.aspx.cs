@@ -76,7 +76,7 @@ public partial class GasPaymentForm : System.Web.UI.Page
 
         // The selected bill id is stored in Billcategory here, while the category itself goes into
         // the lowercase billcategory.
-        variables.Billcategory = (int)Convert.ToInt16(Slctbill.SelectedValue);
+        variables.Billcategory = (int)Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 1;
         table = dfc.utilitybill(variables);
         // With no matching row the three amount and date boxes keep their earlier values.
@@ -113,7 +113,7 @@ public partial class GasPaymentForm : System.Web.UI.Page
             {
                 variables.billstatus = 2;
             }
-            variables.UBID = (int)Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = (int)Convert.ToInt32(Slctbill.SelectedValue);
             variables.methodno = txtcheqno.Value;
             variables.cheqname = txtcheqname.Value;
             variables.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
@@ -121,7 +121,7 @@ public partial class GasPaymentForm : System.Web.UI.Page
             variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
             variables.bank = (int)Convert.ToInt16(slctbank.Value);
             variables.methodtype = (int)Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = (int)Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = (int)Convert.ToInt32(Slctbill.SelectedValue);
             // The chosen cheque owner value is passed on as text.
             variables.accountowner = Convert.ToString(slctchequeowner.Value);
 
@@ -145,9 +145,9 @@ public partial class GasPaymentForm : System.Web.UI.Page
         }
         else if (pnlcheque.Visible == false)
         {
-            // Cash is status 2 only if the amount equals one of the two due amounts exactly; for
-            // example 5000 against 5000 gives 2, 4999 gives 3, and so does an overpayment.
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) == Convert.ToInt64(txtamount.Value) || (Convert.ToInt64(txtamountafterduedate.Value)) == Convert.ToInt64(txtamount.Value))
+            // Cash is status 2 if the amount reaches one of the two due amounts, as with a cheque;
+            // for example 5000 or more against 5000 gives 2, and 4999 gives 3.
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) <= Convert.ToInt64(txtamount.Value) || (Convert.ToInt64(txtamountafterduedate.Value)) <= Convert.ToInt64(txtamount.Value))
             {
 
                 variables.billstatus = 2;
@@ -157,11 +157,11 @@ public partial class GasPaymentForm : System.Web.UI.Page
                 variables.billstatus = 3;
             }
             // Cash payments send no cheque, bank or owner fields.
-            variables.UBID = (int)Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = (int)Convert.ToInt32(Slctbill.SelectedValue);
             variables.cheqamount = Convert.ToInt64(txtamount.Value);
             variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
             variables.methodtype = (int)Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = (int)Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = (int)Convert.ToInt32(Slctbill.SelectedValue);
 
             dfc.GMOutilitybillcash(variables);
             Slctbill.DataSource = Dropdown.gmoutilitybill(variables);

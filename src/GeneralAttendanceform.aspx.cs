@@ -35,9 +35,8 @@ public partial class GeneralAttendanceform : System.Web.UI.Page
         variables.entrytime = Convert.ToDateTime(txtentrytime.Value);
         variables.leavingtime = Convert.ToDateTime(txtleaving.Value);
         variables.daydate = Convert.ToDateTime(txtentrydate.Value);
-        // The employee id comes from Value and is converted with Convert.ToInt16, so ids are
-        // limited to 32767.
-        variables.EID = Convert.ToInt16(Slctemp.Value);
+        // The employee id comes from Value and is converted with Convert.ToInt32.
+        variables.EID = Convert.ToInt32(Slctemp.Value);
         ins.seniormanagerattendance(variables);
     }
 }

@@ -35,10 +35,10 @@ public partial class Generalsalarymaintain : System.Web.UI.Page
     }
     protected void btnsubmit_Click(object sender, EventArgs e)
     {
-        // Both ids pass through Int16, so a value above 32767 or an empty selection throws before
-        // the save.
+        // The salary type passes through Int16 and the employee id through Int32; an empty
+        // selection throws before the save.
         varaible.salarytype = (int)Convert.ToInt16(Slctsalary.Value);
-        varaible.EID = (int)Convert.ToInt16(Slctemp.Value);
+        varaible.EID = (int)Convert.ToInt32(Slctemp.Value);
         ins.seniormanagersalarytype(varaible);
         // Rebinding after the save reloads both lists from the database and resets the selection
         // to the first item.

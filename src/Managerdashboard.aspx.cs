@@ -8,10 +8,10 @@ public partial class Managerdashboard : System.Web.UI.Page
     Main dfc = new Main();
     DataTable table = new DataTable();
     /// <summary>
-    /// Static fields are shared across all requests and all dashboard methods.
+    /// Shared by the dashboard methods of one request; each request has its own.
     /// </summary>
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -152,8 +152,8 @@ public partial class Managerdashboard : System.Web.UI.Page
                 {
                     while (sdr.Read() == true)
                     {
-                        // Ids above 32767 throw at this Int16 conversion.
-                        int id = Convert.ToInt16(sdr[0]);
+                        // Ids are read as Int32, the type of the column.
+                        int id = Convert.ToInt32(sdr[0]);
                         string employeename = Convert.ToString(sdr[1]);
                         DateTime salarymonth1 = Convert.ToDateTime(sdr[2]);
                         string salarymonth = salarymonth1.ToLongDateString();
@@ -185,7 +185,7 @@ public partial class Managerdashboard : System.Web.UI.Page
                 {
                     while (sdr.Read() == true)
                     {
-                        int id = Convert.ToInt16(sdr[0]);
+                        int id = Convert.ToInt32(sdr[0]);
                         string employeename = Convert.ToString(sdr[1]);
                         DateTime salarymonth1 = Convert.ToDateTime(sdr[2]);
                         string salarymonth = salarymonth1.ToLongDateString();

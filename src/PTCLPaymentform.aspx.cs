@@ -67,7 +67,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
     }
     protected void Slctbill_TextChanged(object sender, EventArgs e)
     {
-        variables.Billcategory = Convert.ToInt16(Slctbill.SelectedValue);
+        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 3;
         table = dfc.utilitybill(variables);
         if (table.Rows.Count > 0)
@@ -82,7 +82,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
 
         if (pnlcheque.Visible == true)
         {
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) == Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) == Convert.ToInt64(txtamount.Value))
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) <= Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) <= Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 2;
             }
@@ -94,7 +94,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
             }
 
 
-            variables.UBID = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
             variables.methodno = txtcheqno.Value;
             variables.cheqname = txtcheqname.Value;
             variables.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
@@ -106,7 +106,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
 
 
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
 
             variables.accountowner = Convert.ToString(slctchequeowner.Value);
 
@@ -123,7 +123,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
         }
         else if(pnlcheque.Visible ==false)
         {
-            if (Convert.ToInt64(txtauntbeforeduedate.Value) == Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) == Convert.ToInt64(txtamount.Value))
+            if (Convert.ToInt64(txtauntbeforeduedate.Value) <= Convert.ToInt64(txtamount.Value) || Convert.ToInt64(txtamountafterduedate.Value) <= Convert.ToInt64(txtamount.Value))
             {
                 variables.billstatus = 2;
             }
@@ -135,7 +135,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
             }
 
 
-            variables.UBID = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
 
 
             variables.cheqamount = Convert.ToInt64(txtamount.Value);
@@ -145,7 +145,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
 
 
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = Convert.ToInt16(Slctbill.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
 
 
 

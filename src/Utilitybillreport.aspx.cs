@@ -8,8 +8,8 @@ using System.Data.SqlClient;
 public partial class Utilitybillreport : System.Web.UI.Page
 {
 
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -40,10 +40,10 @@ public partial class Utilitybillreport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        int utilitybillid = Convert.ToInt16(sdr[0]);
+                        int utilitybillid = Convert.ToInt32(sdr[0]);
                         String BillingCategory = Convert.ToString(sdr[1]);
 
-                        long Amount = Convert.ToInt32(sdr[2]);
+                        long Amount = Convert.ToInt64(sdr[2]);
                         DateTime Billdate = Convert.ToDateTime(sdr[3]);
                         String Sbilldate = Billdate.ToLongDateString();
                         DateTime Duedate = Convert.ToDateTime(sdr[4]);

@@ -8,8 +8,8 @@ using System.Data.SqlClient;
 
 public partial class employeepaidsalaryreport : System.Web.UI.Page
 {
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -28,8 +28,8 @@ public partial class employeepaidsalaryreport : System.Web.UI.Page
     public string getattendance()
     {
         string str1="";
-        // cmd and sdr are static, so one instance is shared by every request running this page at
-        // the same time.
+        // cmd and sdr belong to this page instance, so requests running at the same time do not
+        // share them.
         using (cmd = new SqlCommand())
         {
             cmd.CommandType = CommandType.StoredProcedure;
@@ -41,8 +41,8 @@ public partial class employeepaidsalaryreport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        // Convert.ToInt16 overflows once the serial number passes 32767.
-                        int sno = Convert.ToInt16(sdr[0]);
+                        // The serial number is read as Int32, the type of the column.
+                        int sno = Convert.ToInt32(sdr[0]);
                         // Every value read from the database is HTML-encoded before it goes into
                         // the markup.
                         String EmployeeName = Server.HtmlEncode(Convert.ToString(sdr[1])),

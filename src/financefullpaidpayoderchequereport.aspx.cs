@@ -8,14 +8,20 @@ using System.Data.SqlClient;
 public partial class financefullpaidpayoderchequereport : System.Web.UI.Page
 {
 
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
 
     
 
     protected void Page_Load(object sender, EventArgs e)
     {
-
+        if (Session["username"] != null && Session["password"] != null)
+        {
+        }
+        else
+        {
+            Response.Redirect("login.aspx");
+        }
     }
 
 
@@ -35,7 +41,7 @@ public partial class financefullpaidpayoderchequereport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        int EmployeeId = Convert.ToInt16(sdr[0]);
+                        int EmployeeId = Convert.ToInt32(sdr[0]);
                         String EmployeeName = Convert.ToString(sdr[1]);
 
                         String UtilityType = Convert.ToString(sdr[2]);

@@ -5,10 +5,10 @@ using System.Data.SqlClient;
 public partial class financefullpaidreport : System.Web.UI.Page
 {
     /// <summary>
-    /// Shared static fields serve every request to this page.
+    /// Instance fields, so each request to this page has its own.
     /// </summary>
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -37,7 +37,7 @@ public partial class financefullpaidreport : System.Web.UI.Page
                 {
                     while (sdr.Read() == true)
                     {
-                        int id = Convert.ToInt16(sdr[0]);
+                        int id = Convert.ToInt32(sdr[0]);
                         string billname = Convert.ToString(sdr[1]);
                         string methodtype = Convert.ToString(sdr[2]);
                         DateTime paiddate1 = Convert.ToDateTime(sdr[3]);

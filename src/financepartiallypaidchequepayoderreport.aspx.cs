@@ -8,8 +8,8 @@ using System.Data.SqlClient;
 
 public partial class financepartiallypaidchequepayoderreport : System.Web.UI.Page
 {
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -22,8 +22,8 @@ public partial class financepartiallypaidchequepayoderreport : System.Web.UI.Pag
     }
    
     /// <summary>
-    /// Uses the same static cmd and sdr pattern as the paid salary report, so concurrent requests
-    /// share one command and reader.
+    /// Uses the same cmd and sdr pattern as the paid salary report; each request has its own
+    /// command and reader.
     /// </summary>
     public string getattendance()
     {
@@ -39,8 +39,8 @@ public partial class financepartiallypaidchequepayoderreport : System.Web.UI.Pag
                 {
                     while (sdr.Read())
                     {
-                        // The serial number is read as a 16-bit value and overflows above 32767.
-                        int sno = Convert.ToInt16(sdr[0]);
+                        // The serial number is read as a 32-bit value, the type of the column.
+                        int sno = Convert.ToInt32(sdr[0]);
                         String co = Server.HtmlEncode(Convert.ToString(sdr[1])),
                                comments = Server.HtmlEncode(Convert.ToString(sdr[2])),
                                financename = Server.HtmlEncode(Convert.ToString(sdr[3])), 

@@ -8,8 +8,8 @@ using System.Data.SqlClient;
 public partial class financepartiallypaidreport : System.Web.UI.Page
 {
 
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -40,7 +40,7 @@ public partial class financepartiallypaidreport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        int EmployeeId = Convert.ToInt16(sdr[0]);
+                        int EmployeeId = Convert.ToInt32(sdr[0]);
                         String EmployeeName = Convert.ToString(sdr[1]);
 
                         String UtilityType = Convert.ToString(sdr[2]);

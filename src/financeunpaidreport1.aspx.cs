@@ -5,10 +5,10 @@ using System.Data.SqlClient;
 public partial class financeunpaidreport : System.Web.UI.Page
 {
     /// <summary>
-    /// Static, so one command and reader are shared by all requests to this page.
+    /// Per page instance, so each request to this page has its own command and reader.
     /// </summary>
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -37,8 +37,8 @@ public partial class financeunpaidreport : System.Web.UI.Page
                 {
                     while (sdr.Read() == true)
                     {
-                        // Int16 conversion limits ids to 32767; larger ids throw.
-                        int id = Convert.ToInt16(sdr[0]);
+                        // Ids are read as Int32, the type of the column.
+                        int id = Convert.ToInt32(sdr[0]);
                         string billname = Convert.ToString(sdr[1]);
                         DateTime issuedate1 = Convert.ToDateTime(sdr[2]);
                         string issuedate = issuedate1.ToLongDateString();

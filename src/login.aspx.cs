@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 public partial class login : System.Web.UI.Page
 {
-    private static SqlCommand cmd;
+    private SqlCommand cmd;
 
     protected void Page_Load(object sender, EventArgs e)
     {

@@ -48,7 +48,7 @@ public partial class salarypaidform : System.Web.UI.Page
     protected void Slctemp_TextChanged(object sender, EventArgs e)
     {
         p.strmonth = Convert.ToString(slctmnth.Value);
-        p.intempid = Convert.ToInt16(Slctemp.SelectedValue);
+        p.intempid = Convert.ToInt32(Slctemp.SelectedValue);
         table = vs.empsalpaidform(p);
         if (table.Rows.Count > 0)
         {
@@ -86,12 +86,12 @@ public partial class salarypaidform : System.Web.UI.Page
     {
         if (pnlcheque.Visible)
         {
-            // The month text is joined to the current year taken from the server clock. A January
-            // payment for December therefore gets the new year.
-            p.monthyear = slctmnth.Value + System.DateTime.Now.Year;
+            // The month text is joined to its latest year that is not after the server clock, so a
+            // January payment for December gets the year before.
+            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + System.DateTime.Now.Year) > System.DateTime.Now ? System.DateTime.Now.Year - 1 : System.DateTime.Now.Year);
             p.paidamount = Convert.ToInt64(txtamountpaid.Value);
             p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
-            p.EmployeeID = Convert.ToInt16(Slctemp.SelectedValue);
+            p.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
             p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
             p.accountowner= Convert.ToString(slctchequeowner.Value);
             p.cheqno = txtcheqno.Value;
@@ -117,10 +117,10 @@ public partial class salarypaidform : System.Web.UI.Page
         else if (!pnlcheque.Visible)
         {
             // The cash path sends no bank or cheque fields, and uses GMOsalarypaidinsertformcash.
-            p.monthyear = slctmnth.Value + System.DateTime.Now.Year;
+            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + System.DateTime.Now.Year) > System.DateTime.Now ? System.DateTime.Now.Year - 1 : System.DateTime.Now.Year);
             p.paidamount = Convert.ToInt64(txtamountpaid.Value);
             p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
-            p.EmployeeID = Convert.ToInt16(Slctemp.SelectedValue);
+            p.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
             p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
             vs.GMOsalarypaidinsertformcash(p);
             Slctemp.DataSource = Dropdown.GetGMOsalaryemployeefuelname();

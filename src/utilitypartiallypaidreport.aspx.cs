@@ -6,11 +6,10 @@ using System.Data.SqlClient;
 public partial class utilitypartiallypaidreport : System.Web.UI.Page
 {
     /// <summary>
-    /// These static fields are shared by every request in the application, not kept per page
-    /// instance.
+    /// These fields are kept per page instance, so each request has its own.
     /// </summary>
-    private static SqlCommand cmd;
-    private static SqlDataReader sdr;
+    private SqlCommand cmd;
+    private SqlDataReader sdr;
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -40,14 +39,12 @@ public partial class utilitypartiallypaidreport : System.Web.UI.Page
                 {
                     while (sdr.Read() == true)
                     {
-                        // Convert.ToInt16 throws once an id passes 32767, even though the result
-                        // is stored in an int.
-                        int id = Convert.ToInt16(sdr[0]);
+                        // The id is read as Int32, the type it is stored in.
+                        int id = Convert.ToInt32(sdr[0]);
                         string billname = Convert.ToString(sdr[1]);
-                        // Amounts are read through ToInt32, so a value above 2,147,483,647 throws
-                        // before it is widened to long.
-                        long PeriodBillAmount = Convert.ToInt32(sdr[2]);
-                        long PaidAmount = Convert.ToInt32(sdr[3]);
+                        // Amounts are read through ToInt64, the type they are stored in.
+                        long PeriodBillAmount = Convert.ToInt64(sdr[2]);
+                        long PaidAmount = Convert.ToInt64(sdr[3]);
                         DateTime startdate1 = Convert.ToDateTime(sdr[4]);
                         string startdate = startdate1.ToLongDateString();
                         DateTime enddate1 = Convert.ToDateTime(sdr[5]);

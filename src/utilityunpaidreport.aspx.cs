@@ -12,11 +12,11 @@ using System.Web.UI.HtmlControls;
     public partial class utilityunpaidreport : System.Web.UI.Page
     {
         /// <summary>
-        /// Static fields are shared by every request to this page, so concurrent calls to getbill
-        /// reassign the same command and reader.
+        /// Instance fields, so concurrent requests to this page each have their own command and
+        /// reader.
         /// </summary>
-        private static SqlCommand cmd;
-        private static SqlDataReader sdr;
+        private SqlCommand cmd;
+        private SqlDataReader sdr;
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -52,12 +52,11 @@ using System.Web.UI.HtmlControls;
                         while (sdr.Read())
                         {
 
-                            // Convert.ToInt16 throws OverflowException for ids above 32767.
-                            int utilityid = Convert.ToInt16(sdr[0]);
+                            // The id is read as Int32, the type of the column.
+                            int utilityid = Convert.ToInt32(sdr[0]);
                             string utilityname = Convert.ToString(sdr[1]);
-                            // Convert.ToInt32 throws for bills beyond the int range even though
-                            // the target is long.
-                            long total_bill = Convert.ToInt32(sdr[2]);
+                            // The bill is read through ToInt64, the type of its target.
+                            long total_bill = Convert.ToInt64(sdr[2]);
                             string paid =Convert.ToString(sdr[3]);
                             string date1 = Convert.ToDateTime(sdr[4]).ToLongDateString();
                             string remarks = sdr[5].ToString();

@@ -2,7 +2,8 @@ using Xunit;
 
 public class EmployeeTests
 {
-    static readonly int Year = DateTime.Now.Year;
+    /// <summary>The two months before this one, whose salaries are paid now.</summary>
+    static readonly DateTime Earlier = DateTime.Now.AddMonths(-2), Later = DateTime.Now.AddMonths(-1);
 
     static async Task<(string Id, string Name)> Register(Site site, long salary = 30000)
     {
@@ -85,15 +86,16 @@ public class EmployeeTests
     public async Task PayIsComputedFromDaysPresentInTheChosenMonthOnly()
     {
         var site = await Site.SignIn();
-        var (id, _) = await Register(site, 30000);
-        await Attend(site, id, $"{Year}-04-01");
-        await Attend(site, id, $"{Year}-04-30");
-        await Attend(site, id, $"{Year}-05-01");
+        var days = DateTime.DaysInMonth(Earlier.Year, Earlier.Month);
+        var (id, _) = await Register(site, 1000 * days);
+        await Attend(site, id, $"{Earlier:yyyy-MM}-01");
+        await Attend(site, id, $"{Earlier:yyyy-MM}-{days}");
+        await Attend(site, id, $"{Later:yyyy-MM}-01");
 
         await site.Get("salarypaidform.aspx");
-        await site.Post(("slctmnth", "April"));
+        await site.Post(("slctmnth", $"{Earlier:MMMM}"));
         await site.Choose("Slctemp", id);
-        Assert.Equal(new[] { "30000", "1000", "30", "2 Days Present", "2000" },
+        Assert.Equal(new[] { $"{1000 * days}", "1000", $"{days}", "2 Days Present", "2000" },
             new[] { "txtsalary", "txtperday", "txtattendace", "txtdays", "txtcalculated" }.Select(site.Field));
     }
 
@@ -102,13 +104,13 @@ public class EmployeeTests
     {
         var site = await Site.SignIn();
         var (id, name) = await Register(site);
-        await Pay(site, id, "April", "3", 2000);
-        await Pay(site, id, "May", "1", 3000);
+        await Pay(site, id, $"{Earlier:MMMM}", "3", 2000);
+        await Pay(site, id, $"{Later:MMMM}", "1", 3000);
 
         Assert.Equal(new[]
         {
-            $"| {name} | April{Year} | 2000 Rs | Sunday, 13 December 2026 |  | Cash",
-            $"| {name} | May{Year} | 3000 Rs | Sunday, 13 December 2026 | Company | Cheque",
+            $"| {name} | {Earlier:MMMM}{Earlier.Year} | 2000 Rs | Sunday, 13 December 2026 |  | Cash",
+            $"| {name} | {Later:MMMM}{Later.Year} | 3000 Rs | Sunday, 13 December 2026 | Company | Cheque",
         }, (await site.Rows("employeepaidsalaryreport.aspx", name)).Select(r => r[r.IndexOf('|')..]));
     }
 

@@ -12,7 +12,10 @@ public class LoginTests
         var wrong = await Site.SignIn(password: "wrong");
         Assert.Equal("login.aspx", wrong.Page);
         Assert.Contains("Wrong user name or password", wrong.Html);
-        await wrong.Get("Managerdashboard.aspx");
-        Assert.Equal("login.aspx", wrong.Page);
+        foreach (var page in new[] { "Managerdashboard.aspx", "financefullpaidpayoderchequereport.aspx" })
+        {
+            await wrong.Get(page);
+            Assert.Equal("login.aspx", wrong.Page);
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Net;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -17,6 +18,15 @@ public class Site
     };
 
     public string Page = "", Html = "";
+
+    /// <summary>Ids past Int16's range, as a database in use for years holds them.</summary>
+    static Site()
+    {
+        using var mariadb = Process.Start("mariadb", "-h 127.0.0.1 -P 3307 -u enterprise -penterprise enterprise -e \"" +
+            string.Join(";", new[] { "utilitybill", "finance", "employee", "salarypayment" }.Select(t => $"ALTER TABLE {t} AUTO_INCREMENT = 32768")) + "\"");
+        mariadb.WaitForExit();
+        if (mariadb.ExitCode != 0) throw new InvalidOperationException("mariadb");
+    }
 
     public static async Task<Site> SignIn(string user = "manager", string password = "manager123")
     {

@@ -58,6 +58,26 @@ public class UtilityBillTests
         Assert.Empty(await site.Rows("utilityunpaidreport.aspx", shown));
     }
 
+    [Theory]
+    [InlineData("Generalgasbillform.aspx", "GasPaymentForm.aspx")]
+    [InlineData("Generalelectricitybillform.aspx", "ElectricityPaymentform.aspx")]
+    [InlineData("Generalptclbillform.aspx", "PTCLPaymentform.aspx")]
+    [InlineData("GeneralGSTbillform.aspx", "GSTPaymentform.aspx")]
+    public async Task AChequeBetweenTheTwoAmountsAndCashAboveBothArePaid(string form, string payPage)
+    {
+        var site = await Site.SignIn();
+        foreach (var (method, extra) in new[] { ("1", 50), ("3", 500) })
+        {
+            long amount = Site.Unique();
+            var shown = await EnterBill(site, form, amount);
+            await site.Choose("Slctbill", (await Offered(site, payPage, amount))!);
+            await site.Choose("slctmethod", method);
+            var paid = new[] { ("txtamount", $"{amount + extra}"), ("txtpaiddate", "2026-12-14") };
+            await site.Submit(method == "3" ? paid : paid.Append(("txtchequedate", "2026-12-14")).ToArray());
+            Assert.EndsWith($"| {amount + extra} | Paid", Assert.Single(await site.Rows("Utilitybillreport.aspx", shown)));
+        }
+    }
+
     [Fact]
     public async Task CashBelowTheAmountIsPartiallyPaid()
     {

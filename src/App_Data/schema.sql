@@ -443,7 +443,8 @@ END//
 -- calculated pay (per day times days present), days in the month, days present.
 CREATE PROCEDURE sp_empsalpaidform(IN strmonth VARCHAR(20), IN intempid INT)
 BEGIN
-    DECLARE firstday DATE DEFAULT STR_TO_DATE(CONCAT('1 ', strmonth, ' ', YEAR(CURDATE())), '%e %M %Y');
+    DECLARE thisyear DATE DEFAULT STR_TO_DATE(CONCAT('1 ', strmonth, ' ', YEAR(CURDATE())), '%e %M %Y');
+    DECLARE firstday DATE DEFAULT thisyear - INTERVAL (thisyear > CURDATE()) YEAR;
     DECLARE monthdays INT DEFAULT DAY(LAST_DAY(firstday));
     DECLARE present INT DEFAULT (SELECT COUNT(DISTINCT attendday) FROM attendance
         WHERE employeeid = intempid AND attendday BETWEEN firstday AND LAST_DAY(firstday));
