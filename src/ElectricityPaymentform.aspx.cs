@@ -108,7 +108,7 @@ DataTable table = new DataTable();
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
             variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
 
-            variables.accountowner = Convert.ToString(slctchequeowner.Value);
+            variables.accountowner = slctchequeowner.Value;
 
 
             dfc.GMOutilitybillpaid(variables);

@@ -102,7 +102,7 @@ public partial class GSTPaymentform : System.Web.UI.Page
             variables.bank = Convert.ToInt16(slctbank.Value);
             variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
             variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
-            variables.accountowner = Convert.ToString(slctchequeowner.Value);
+            variables.accountowner = slctchequeowner.Value;
             dfc.GMOutilitybillpaid(variables);
             // The bill list is rebound after saving, so the dropdown reflects the bill's new
             // status. This reuses the category 4 value set in Page_Load.

@@ -76,7 +76,7 @@ public partial class GasPaymentForm : System.Web.UI.Page
 
         // The selected bill id is stored in Billcategory here, while the category itself goes into
         // the lowercase billcategory.
-        variables.Billcategory = (int)Convert.ToInt32(Slctbill.SelectedValue);
+        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 1;
         table = dfc.utilitybill(variables);
         // With no matching row the three amount and date boxes keep their earlier values.
@@ -113,17 +113,17 @@ public partial class GasPaymentForm : System.Web.UI.Page
             {
                 variables.billstatus = 2;
             }
-            variables.UBID = (int)Convert.ToInt32(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
             variables.methodno = txtcheqno.Value;
             variables.cheqname = txtcheqname.Value;
             variables.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
             variables.cheqamount = Convert.ToInt64(txtamount.Value);
             variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
-            variables.bank = (int)Convert.ToInt16(slctbank.Value);
-            variables.methodtype = (int)Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = (int)Convert.ToInt32(Slctbill.SelectedValue);
+            variables.bank = Convert.ToInt16(slctbank.Value);
+            variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
             // The chosen cheque owner value is passed on as text.
-            variables.accountowner = Convert.ToString(slctchequeowner.Value);
+            variables.accountowner = slctchequeowner.Value;
 
             dfc.GMOutilitybillpaid(variables);
             // Rebinding after save reloads the bill list for category 1 and resets all three
@@ -157,11 +157,11 @@ public partial class GasPaymentForm : System.Web.UI.Page
                 variables.billstatus = 3;
             }
             // Cash payments send no cheque, bank or owner fields.
-            variables.UBID = (int)Convert.ToInt32(Slctbill.SelectedValue);
+            variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
             variables.cheqamount = Convert.ToInt64(txtamount.Value);
             variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
-            variables.methodtype = (int)Convert.ToInt16(slctmethod.SelectedValue);
-            variables.utilitybill = (int)Convert.ToInt32(Slctbill.SelectedValue);
+            variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
+            variables.utilitybill = Convert.ToInt32(Slctbill.SelectedValue);
 
             dfc.GMOutilitybillcash(variables);
             Slctbill.DataSource = Dropdown.gmoutilitybill(variables);

@@ -37,8 +37,8 @@ public partial class Generalsalarymaintain : System.Web.UI.Page
     {
         // The salary type passes through Int16 and the employee id through Int32; an empty
         // selection throws before the save.
-        varaible.salarytype = (int)Convert.ToInt16(Slctsalary.Value);
-        varaible.EID = (int)Convert.ToInt32(Slctemp.Value);
+        varaible.salarytype = Convert.ToInt16(Slctsalary.Value);
+        varaible.EID = Convert.ToInt32(Slctemp.Value);
         ins.seniormanagersalarytype(varaible);
         // Rebinding after the save reloads both lists from the database and resets the selection
         // to the first item.

@@ -62,7 +62,7 @@ public partial class financepaymentform : System.Web.UI.Page
                 // The bank list is read through Value, whereas the bill and method lists are read
                 // through SelectedValue.
                 variables.bank = Convert.ToInt16(slctbank.Value);
-                variables.accountowner = Convert.ToString(slctchequeowner.Value);
+                variables.accountowner = slctchequeowner.Value;
                 // The selected bill's id is stored in EmployeeID, the field that the finance layer
                 // reads.
                 variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
@@ -77,7 +77,7 @@ public partial class financepaymentform : System.Web.UI.Page
                 variables.financeamount = Convert.ToInt64(txtamountpaid.Value);
                 variables.financepaiddate = Convert.ToDateTime(txtpaiddate.Text);
                 variables.bank = Convert.ToInt16(slctbank.Value);
-                variables.accountowner = Convert.ToString(slctchequeowner.Value);
+                variables.accountowner = slctchequeowner.Value;
                 variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
                 variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
                 variables.cheqno = txtcheqno.Value;
@@ -141,8 +141,8 @@ public partial class financepaymentform : System.Web.UI.Page
             txtduedate.Value = Convert.ToDateTime(table.Rows[0][1]).ToLongDateString().Trim();
             txtcomments.Value = table.Rows[0][2].ToString().Trim();
             // Column 3 is the bill total that btnsubmit_Click compares with the paid amount.
-            txtamoount.Value = (table.Rows[0][3].ToString().Trim());
-            txtremaining.Value = (table.Rows[0][4].ToString().Trim());
+            txtamoount.Value = table.Rows[0][3].ToString().Trim();
+            txtremaining.Value = table.Rows[0][4].ToString().Trim();
         }
     }
 

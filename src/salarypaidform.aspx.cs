@@ -47,7 +47,7 @@ public partial class salarypaidform : System.Web.UI.Page
     /// </summary>
     protected void Slctemp_TextChanged(object sender, EventArgs e)
     {
-        p.strmonth = Convert.ToString(slctmnth.Value);
+        p.strmonth = slctmnth.Value;
         p.intempid = Convert.ToInt32(Slctemp.SelectedValue);
         table = vs.empsalpaidform(p);
         if (table.Rows.Count > 0)
@@ -88,12 +88,12 @@ public partial class salarypaidform : System.Web.UI.Page
         {
             // The month text is joined to its latest year that is not after the server clock, so a
             // January payment for December gets the year before.
-            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + System.DateTime.Now.Year) > System.DateTime.Now ? System.DateTime.Now.Year - 1 : System.DateTime.Now.Year);
+            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + DateTime.Now.Year) > DateTime.Now ? DateTime.Now.Year - 1 : DateTime.Now.Year);
             p.paidamount = Convert.ToInt64(txtamountpaid.Value);
             p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
             p.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
             p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            p.accountowner= Convert.ToString(slctchequeowner.Value);
+            p.accountowner= slctchequeowner.Value;
             p.cheqno = txtcheqno.Value;
             p.cheqname = txtcheqname.Value;
             p.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
@@ -117,7 +117,7 @@ public partial class salarypaidform : System.Web.UI.Page
         else if (!pnlcheque.Visible)
         {
             // The cash path sends no bank or cheque fields, and uses GMOsalarypaidinsertformcash.
-            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + System.DateTime.Now.Year) > System.DateTime.Now ? System.DateTime.Now.Year - 1 : System.DateTime.Now.Year);
+            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + DateTime.Now.Year) > DateTime.Now ? DateTime.Now.Year - 1 : DateTime.Now.Year);
             p.paidamount = Convert.ToInt64(txtamountpaid.Value);
             p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
             p.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
