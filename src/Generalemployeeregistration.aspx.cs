@@ -6,9 +6,8 @@ using System.Web.UI.WebControls;
 
 public partial class Generalemployeeregistration : System.Web.UI.Page
 {
-    PropertiesLayer variavbles=new PropertiesLayer();
+    PropertiesLayer variables=new PropertiesLayer();
     Main emp=new Main();
-    Dropdown d = new Dropdown();
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -41,18 +40,18 @@ public partial class Generalemployeeregistration : System.Web.UI.Page
 }
     protected void btnsubmit_Click(object sender, EventArgs e)
     {
-        variavbles.Empname = txtname.Value;
-        variavbles.Empfathername = txtfathername.Value;
-        variavbles.cnic = txtcnic.Value;
-        variavbles.Empaddress = txtaddress.Value;
-        variavbles.primaryphone = txtprimaryphone.Value;
-        variavbles.secondaryphone = txtseconadoryphone.Value;
-        variavbles.additionalphone = txtadditionalphone.Value;
-        variavbles.hiringdate = Convert.ToDateTime(txthiringdate.Text);
-        variavbles.salary = Convert.ToInt64(txtsalary.Value);
-        variavbles.designation = Convert.ToInt32(slctdesignation.Value);
-        variavbles.branch = Convert.ToInt32(Slctbranch.Value);
-        variavbles.salarytype = Convert.ToInt16(slctacct.Value);
-        emp.Seniormanageremployee(variavbles);
+        variables.Empname = txtname.Value;
+        variables.Empfathername = txtfathername.Value;
+        variables.cnic = txtcnic.Value;
+        variables.Empaddress = txtaddress.Value;
+        variables.primaryphone = txtprimaryphone.Value;
+        variables.secondaryphone = txtseconadoryphone.Value;
+        variables.additionalphone = txtadditionalphone.Value;
+        variables.hiringdate = Convert.ToDateTime(txthiringdate.Text);
+        variables.salary = Convert.ToInt64(txtsalary.Value);
+        variables.designation = Convert.ToInt32(slctdesignation.Value);
+        variables.branch = Convert.ToInt32(Slctbranch.Value);
+        variables.salarytype = Convert.ToInt16(slctacct.Value);
+        emp.Seniormanageremployee(variables);
     }
 }

@@ -8,7 +8,7 @@ using System.Data.SqlClient;
 public partial class Generalgasbillform : System.Web.UI.Page
 {
     PropertiesLayer variables = new PropertiesLayer();
-    Main electricinsert = new Main();
+    Main gasinsert = new Main();
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -33,6 +33,6 @@ public partial class Generalgasbillform : System.Web.UI.Page
         // Category 1 marks the bill type for the data layer; GSTPaymentform uses 4 for its own
         // bills.
         variables.Billcategory = 1;
-        electricinsert.SeniorManagerInsertBillDetail(variables);
+        gasinsert.SeniorManagerInsertBillDetail(variables);
     }
 }

@@ -8,7 +8,7 @@ public partial class Generalptclbillform : System.Web.UI.Page
     /// postbacks.
     /// </summary>
     PropertiesLayer variables = new PropertiesLayer();
-    Main electricinsert = new Main();
+    Main ptclinsert = new Main();
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Session["username"] != null && Session["password"] != null)
@@ -30,6 +30,6 @@ public partial class Generalptclbillform : System.Web.UI.Page
         // Category 3 marks this row as the PTCL bill; the gas payment page uses 1 for its own
         // category.
         variables.Billcategory = 3;
-        electricinsert.SeniorManagerInsertBillDetail(variables);
+        ptclinsert.SeniorManagerInsertBillDetail(variables);
     }
 }

@@ -6,7 +6,7 @@ public partial class Generalsalarymaintain : System.Web.UI.Page
     /// <summary>
     /// Fresh per request; values set in the click handler exist only for that postback.
     /// </summary>
-    PropertiesLayer varaible = new PropertiesLayer();
+    PropertiesLayer variables = new PropertiesLayer();
     Main ins = new Main();
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -37,9 +37,9 @@ public partial class Generalsalarymaintain : System.Web.UI.Page
     {
         // The salary type passes through Int16 and the employee id through Int32; an empty
         // selection throws before the save.
-        varaible.salarytype = Convert.ToInt16(Slctsalary.Value);
-        varaible.EID = Convert.ToInt32(Slctemp.Value);
-        ins.seniormanagersalarytype(varaible);
+        variables.salarytype = Convert.ToInt16(Slctsalary.Value);
+        variables.EID = Convert.ToInt32(Slctemp.Value);
+        ins.seniormanagersalarytype(variables);
         // Rebinding after the save reloads both lists from the database and resets the selection
         // to the first item.
         Slctsalary.DataSource = Dropdown.seniormanagersalarytypename();

@@ -9,8 +9,8 @@ using System.Data.SqlClient;
 
 public partial class salarypaidform : System.Web.UI.Page
 {
-    Main vs = new Main();
-    PropertiesLayer p = new PropertiesLayer();
+    Main dfc = new Main();
+    PropertiesLayer variables = new PropertiesLayer();
     DataTable table = new DataTable();
 
     protected void Page_Load(object sender, EventArgs e)
@@ -47,9 +47,9 @@ public partial class salarypaidform : System.Web.UI.Page
     /// </summary>
     protected void Slctemp_TextChanged(object sender, EventArgs e)
     {
-        p.strmonth = slctmnth.Value;
-        p.intempid = Convert.ToInt32(Slctemp.SelectedValue);
-        table = vs.empsalpaidform(p);
+        variables.strmonth = slctmnth.Value;
+        variables.intempid = Convert.ToInt32(Slctemp.SelectedValue);
+        table = dfc.empsalpaidform(variables);
         if (table.Rows.Count > 0)
         {
             // The columns are assigned out of order: 0 is salary, 1 is per day, 2 is calculated, 3
@@ -88,17 +88,17 @@ public partial class salarypaidform : System.Web.UI.Page
         {
             // The month text is joined to its latest year that is not after the server clock, so a
             // January payment for December gets the year before.
-            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + DateTime.Now.Year) > DateTime.Now ? DateTime.Now.Year - 1 : DateTime.Now.Year);
-            p.paidamount = Convert.ToInt64(txtamountpaid.Value);
-            p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
-            p.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
-            p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            p.accountowner= slctchequeowner.Value;
-            p.cheqno = txtcheqno.Value;
-            p.cheqname = txtcheqname.Value;
-            p.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
-            p.bank = Convert.ToInt16(slctbank.Value);
-            vs.GMOsalarypaidinsertform(p);
+            variables.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + DateTime.Now.Year) > DateTime.Now ? DateTime.Now.Year - 1 : DateTime.Now.Year);
+            variables.paidamount = Convert.ToInt64(txtamountpaid.Value);
+            variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
+            variables.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
+            variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
+            variables.accountowner= slctchequeowner.Value;
+            variables.cheqno = txtcheqno.Value;
+            variables.cheqname = txtcheqname.Value;
+            variables.cheqdatetime = Convert.ToDateTime(txtchequedate.Value);
+            variables.bank = Convert.ToInt16(slctbank.Value);
+            dfc.GMOsalarypaidinsertform(variables);
             // All three lists are rebound after saving, which resets the selections for the next
             // entry.
             Slctemp.DataSource = Dropdown.GetGMOsalaryemployeefuelname();
@@ -117,12 +117,12 @@ public partial class salarypaidform : System.Web.UI.Page
         else if (!pnlcheque.Visible)
         {
             // The cash path sends no bank or cheque fields, and uses GMOsalarypaidinsertformcash.
-            p.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + DateTime.Now.Year) > DateTime.Now ? DateTime.Now.Year - 1 : DateTime.Now.Year);
-            p.paidamount = Convert.ToInt64(txtamountpaid.Value);
-            p.paiddate = Convert.ToDateTime(txtpaiddate.Value);
-            p.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
-            p.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
-            vs.GMOsalarypaidinsertformcash(p);
+            variables.monthyear = slctmnth.Value + (Convert.ToDateTime("1 " + slctmnth.Value + " " + DateTime.Now.Year) > DateTime.Now ? DateTime.Now.Year - 1 : DateTime.Now.Year);
+            variables.paidamount = Convert.ToInt64(txtamountpaid.Value);
+            variables.paiddate = Convert.ToDateTime(txtpaiddate.Value);
+            variables.EmployeeID = Convert.ToInt32(Slctemp.SelectedValue);
+            variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
+            dfc.GMOsalarypaidinsertformcash(variables);
             Slctemp.DataSource = Dropdown.GetGMOsalaryemployeefuelname();
             Slctemp.DataTextField = "Text";
             Slctemp.DataValueField = "Value";
