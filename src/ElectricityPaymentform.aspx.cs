@@ -67,7 +67,7 @@ DataTable table = new DataTable();
     }
     protected void Slctbill_TextChanged(object sender, EventArgs e)
     {
-        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
+        variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory=2;
         table = dfc.utilitybill(variables);
         if (table.Rows.Count > 0)

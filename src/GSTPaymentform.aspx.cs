@@ -64,9 +64,8 @@ public partial class GSTPaymentform : System.Web.UI.Page
 
     protected void Slctbill_TextChanged(object sender, EventArgs e)
     {
-        // The selected bill id goes into Billcategory, and the category 4 goes into the lowercase
-        // billcategory. These are two different properties that differ only by case.
-        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
+        // The lookup takes the selected bill's id and this page's category, 4.
+        variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 4;
         table = dfc.utilitybill(variables);
         if (table.Rows.Count > 0)

@@ -74,9 +74,8 @@ public partial class GasPaymentForm : System.Web.UI.Page
     {
 
 
-        // The selected bill id is stored in Billcategory here, while the category itself goes into
-        // the lowercase billcategory.
-        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
+        // The lookup takes the selected bill's id and this page's category.
+        variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 1;
         table = dfc.utilitybill(variables);
         // With no matching row the three amount and date boxes keep their earlier values.

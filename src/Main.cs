@@ -60,14 +60,13 @@ public class Main
     }
 
     /// <summary>
-    /// The bill's amounts and due date: the pages put the bill id in Billcategory and the
-    /// category in billcategory.
+    /// The amounts and due date of bill UBID, if it is of category billcategory.
     /// </summary>
     public DataTable utilitybill(PropertiesLayer variables)
     {
         using (cmd = command("utilitybill"))
         {
-            cmd.Parameters.AddWithValue("@UBID", variables.Billcategory);
+            cmd.Parameters.AddWithValue("@UBID", variables.UBID);
             cmd.Parameters.AddWithValue("@billcategory", variables.billcategory);
             return fill(cmd);
         }
@@ -121,25 +120,25 @@ public class Main
     }
 
     /// <summary>
-    /// The finance record in EmployeeID: id, due date, comments, amount, remaining amount.
+    /// The finance record in financeid: id, due date, comments, amount, remaining amount.
     /// </summary>
     public DataTable gmofinanceform(PropertiesLayer variables)
     {
         using (cmd = command("gmofinanceform"))
         {
-            cmd.Parameters.AddWithValue("@EmployeeID", variables.EmployeeID);
+            cmd.Parameters.AddWithValue("@EmployeeID", variables.financeid);
             return fill(cmd);
         }
     }
 
     /// <summary>
-    /// A cheque or pay order payment of the finance record in EmployeeID.
+    /// A cheque or pay order payment of the finance record in financeid.
     /// </summary>
     public void GMOfinancebillcash(PropertiesLayer variables)
     {
         using (cmd = command("GMOfinancebillcash"))
         {
-            cmd.Parameters.AddWithValue("@EmployeeID", variables.EmployeeID);
+            cmd.Parameters.AddWithValue("@EmployeeID", variables.financeid);
             cmd.Parameters.AddWithValue("@financeamount", variables.financeamount);
             cmd.Parameters.AddWithValue("@financepaiddate", variables.financepaiddate);
             cmd.Parameters.AddWithValue("@methodtype", variables.methodtype);
@@ -153,13 +152,13 @@ public class Main
     }
 
     /// <summary>
-    /// A cash payment of the finance record in EmployeeID.
+    /// A cash payment of the finance record in financeid.
     /// </summary>
     public void GMOfinancebillcash2(PropertiesLayer variables)
     {
         using (cmd = command("GMOfinancebillcash2"))
         {
-            cmd.Parameters.AddWithValue("@EmployeeID", variables.EmployeeID);
+            cmd.Parameters.AddWithValue("@EmployeeID", variables.financeid);
             cmd.Parameters.AddWithValue("@financeamount", variables.financeamount);
             cmd.Parameters.AddWithValue("@financepaiddate", variables.financepaiddate);
             cmd.Parameters.AddWithValue("@methodtype", variables.methodtype);
@@ -224,45 +223,45 @@ public class Main
 
     /// <summary>
     /// Salary, per-day rate, calculated pay, days in the month and days present of employee
-    /// intempid in month strmonth of this year.
+    /// intempid in month strmonth of its latest year that is not after today.
     /// </summary>
-    public DataTable empsalpaidform(PropertiesLayer p)
+    public DataTable empsalpaidform(PropertiesLayer variables)
     {
         using (cmd = command("empsalpaidform"))
         {
-            cmd.Parameters.AddWithValue("@strmonth", p.strmonth);
-            cmd.Parameters.AddWithValue("@intempid", p.intempid);
+            cmd.Parameters.AddWithValue("@strmonth", variables.strmonth);
+            cmd.Parameters.AddWithValue("@intempid", variables.intempid);
             return fill(cmd);
         }
     }
 
-    public void GMOsalarypaidinsertform(PropertiesLayer p)
+    public void GMOsalarypaidinsertform(PropertiesLayer variables)
     {
         using (cmd = command("GMOsalarypaidinsertform"))
         {
-            cmd.Parameters.AddWithValue("@EmployeeID", p.EmployeeID);
-            cmd.Parameters.AddWithValue("@monthyear", p.monthyear);
-            cmd.Parameters.AddWithValue("@paidamount", p.paidamount);
-            cmd.Parameters.AddWithValue("@paiddate", p.paiddate);
-            cmd.Parameters.AddWithValue("@methodtype", p.methodtype);
-            cmd.Parameters.AddWithValue("@cheqno", p.cheqno);
-            cmd.Parameters.AddWithValue("@cheqname", p.cheqname);
-            cmd.Parameters.AddWithValue("@cheqdatetime", p.cheqdatetime);
-            cmd.Parameters.AddWithValue("@bank", p.bank);
-            cmd.Parameters.AddWithValue("@accountowner", p.accountowner);
+            cmd.Parameters.AddWithValue("@EmployeeID", variables.EmployeeID);
+            cmd.Parameters.AddWithValue("@monthyear", variables.monthyear);
+            cmd.Parameters.AddWithValue("@paidamount", variables.paidamount);
+            cmd.Parameters.AddWithValue("@paiddate", variables.paiddate);
+            cmd.Parameters.AddWithValue("@methodtype", variables.methodtype);
+            cmd.Parameters.AddWithValue("@cheqno", variables.cheqno);
+            cmd.Parameters.AddWithValue("@cheqname", variables.cheqname);
+            cmd.Parameters.AddWithValue("@cheqdatetime", variables.cheqdatetime);
+            cmd.Parameters.AddWithValue("@bank", variables.bank);
+            cmd.Parameters.AddWithValue("@accountowner", variables.accountowner);
             cmd.ExecuteNonQuery();
         }
     }
 
-    public void GMOsalarypaidinsertformcash(PropertiesLayer p)
+    public void GMOsalarypaidinsertformcash(PropertiesLayer variables)
     {
         using (cmd = command("GMOsalarypaidinsertformcash"))
         {
-            cmd.Parameters.AddWithValue("@EmployeeID", p.EmployeeID);
-            cmd.Parameters.AddWithValue("@monthyear", p.monthyear);
-            cmd.Parameters.AddWithValue("@paidamount", p.paidamount);
-            cmd.Parameters.AddWithValue("@paiddate", p.paiddate);
-            cmd.Parameters.AddWithValue("@methodtype", p.methodtype);
+            cmd.Parameters.AddWithValue("@EmployeeID", variables.EmployeeID);
+            cmd.Parameters.AddWithValue("@monthyear", variables.monthyear);
+            cmd.Parameters.AddWithValue("@paidamount", variables.paidamount);
+            cmd.Parameters.AddWithValue("@paiddate", variables.paiddate);
+            cmd.Parameters.AddWithValue("@methodtype", variables.methodtype);
             cmd.ExecuteNonQuery();
         }
     }

@@ -67,7 +67,7 @@ public partial class PTCLPaymentform : System.Web.UI.Page
     }
     protected void Slctbill_TextChanged(object sender, EventArgs e)
     {
-        variables.Billcategory = Convert.ToInt32(Slctbill.SelectedValue);
+        variables.UBID = Convert.ToInt32(Slctbill.SelectedValue);
         variables.billcategory = 3;
         table = dfc.utilitybill(variables);
         if (table.Rows.Count > 0)

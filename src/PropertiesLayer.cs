@@ -28,6 +28,7 @@ public class PropertiesLayer
     public string accountowner { get; set; }
 
     // Finance
+    public int financeid { get; set; }
     public string financename { get; set; }
     public DateTime financeduedate { get; set; }
     public string financetextarea { get; set; }

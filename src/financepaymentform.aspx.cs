@@ -63,9 +63,7 @@ public partial class financepaymentform : System.Web.UI.Page
                 // through SelectedValue.
                 variables.bank = Convert.ToInt16(slctbank.Value);
                 variables.accountowner = slctchequeowner.Value;
-                // The selected bill's id is stored in EmployeeID, the field that the finance layer
-                // reads.
-                variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
+                variables.financeid = Convert.ToInt32(Slctbil.SelectedValue);
                 variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
                 variables.cheqno = txtcheqno.Value;
                 dfc.GMOfinancebillcash(variables);
@@ -78,7 +76,7 @@ public partial class financepaymentform : System.Web.UI.Page
                 variables.financepaiddate = Convert.ToDateTime(txtpaiddate.Text);
                 variables.bank = Convert.ToInt16(slctbank.Value);
                 variables.accountowner = slctchequeowner.Value;
-                variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
+                variables.financeid = Convert.ToInt32(Slctbil.SelectedValue);
                 variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
                 variables.cheqno = txtcheqno.Value;
                 dfc.GMOfinancebillcash(variables);
@@ -91,7 +89,7 @@ public partial class financepaymentform : System.Web.UI.Page
             {
                 variables.financeamount = Convert.ToInt64(txtamountpaid.Value);
                 variables.financepaiddate = Convert.ToDateTime(txtpaiddate.Text);
-                variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
+                variables.financeid = Convert.ToInt32(Slctbil.SelectedValue);
                 variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
                 variables.cheqno = txtcheqno.Value;
                 dfc.GMOfinancebillcash2(variables);
@@ -100,7 +98,7 @@ public partial class financepaymentform : System.Web.UI.Page
             {
                 variables.financeamount = Convert.ToInt64(txtamountpaid.Value);
                 variables.financepaiddate = Convert.ToDateTime(txtpaiddate.Text);
-                variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
+                variables.financeid = Convert.ToInt32(Slctbil.SelectedValue);
                 variables.methodtype = Convert.ToInt16(slctmethod.SelectedValue);
                 variables.cheqno = txtcheqno.Value;
                 dfc.GMOfinancebillcash2(variables);
@@ -133,7 +131,7 @@ public partial class financepaymentform : System.Web.UI.Page
 
     protected void Slctbil_TextChanged(object sender, EventArgs e)
     {
-        variables.EmployeeID = Convert.ToInt32(Slctbil.SelectedValue);
+        variables.financeid = Convert.ToInt32(Slctbil.SelectedValue);
         table = dfc.gmofinanceform(variables);
         // When the lookup returns no row, the fields keep their old values from the previous bill.
         if (table.Rows.Count > 0)

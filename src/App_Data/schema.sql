@@ -439,8 +439,9 @@ BEGIN
     ORDER BY 3, 1;
 END//
 
--- Salary of employee intempid for month strmonth (a month name) of this year: salary, per day,
--- calculated pay (per day times days present), days in the month, days present.
+-- Salary of employee intempid for month strmonth (a month name) of its latest year not after
+-- today: salary, per day, calculated pay (per day times days present), days in the month, days
+-- present.
 CREATE PROCEDURE sp_empsalpaidform(IN strmonth VARCHAR(20), IN intempid INT)
 BEGIN
     DECLARE thisyear DATE DEFAULT STR_TO_DATE(CONCAT('1 ', strmonth, ' ', YEAR(CURDATE())), '%e %M %Y');
