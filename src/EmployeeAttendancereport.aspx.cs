@@ -45,8 +45,7 @@ public partial class EmployeeAttendancereport : System.Web.UI.Page
                         int EmployeeId = Convert.ToInt32(sdr[0]);
                         String EmployeeName = Convert.ToString(sdr[1]);
 
-                        DateTime leavedate= Convert.ToDateTime(sdr[2]);
-                        String day = leavedate.ToLongDateString();
+                        String day = Convert.ToDateTime(sdr[2]).ToLongDateString();
                         String Branch = Convert.ToString(sdr[3]);
                      
                         String Status = Convert.ToString(sdr[4]);

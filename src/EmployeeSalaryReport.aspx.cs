@@ -50,16 +50,16 @@ public partial class EmployeeSalaryReport : System.Web.UI.Page
                     {
                         // Ids are read as Int32, the type of the column.
                         int employeeid = Convert.ToInt32(sdr[0]);
-                        string firstname = Convert.ToString(sdr[1]);
-                        string lastname = Convert.ToString(sdr[2]);
+                        string employee_name = Convert.ToString(sdr[1]);
+                        string salary_type = Convert.ToString(sdr[2]);
                         // Numeric and date columns are read as text, so they print as the database
                         // returns them.
                         string days_worked = Convert.ToString(sdr[3]);
                         string basic_salary = Convert.ToString(sdr[4]);
-                        string salary_pold = Convert.ToString(sdr[5]);
-                        string paykhanadate = Convert.ToString(sdr[6]);
+                        string salary_paid = Convert.ToString(sdr[5]);
+                        string paid_date = Convert.ToString(sdr[6]);
                         // All text fields are HTML-encoded before being placed in cells.
-                        attendance += "<tr><td>" + employeeid + "</td><td>" + HttpUtility.HtmlEncode(firstname) + "</td><td>" + HttpUtility.HtmlEncode(lastname) + "</td><td>" + HttpUtility.HtmlEncode(days_worked) + "</td><td>" + HttpUtility.HtmlEncode(basic_salary) + "</td><td>" + HttpUtility.HtmlEncode(salary_pold) + "</td><td>" + HttpUtility.HtmlEncode(paykhanadate) + "</td></tr>";
+                        attendance += "<tr><td>" + employeeid + "</td><td>" + HttpUtility.HtmlEncode(employee_name) + "</td><td>" + HttpUtility.HtmlEncode(salary_type) + "</td><td>" + HttpUtility.HtmlEncode(days_worked) + "</td><td>" + HttpUtility.HtmlEncode(basic_salary) + "</td><td>" + HttpUtility.HtmlEncode(salary_paid) + "</td><td>" + HttpUtility.HtmlEncode(paid_date) + "</td></tr>";
                     }
                 }
             }

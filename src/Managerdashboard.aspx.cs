@@ -58,7 +58,7 @@ public partial class Managerdashboard : System.Web.UI.Page
         using (cmd = new SqlCommand())
         {
             cmd.CommandType = CommandType.StoredProcedure;
-            // The procedure name concerns fuel, not inventory; each item shows one fuel type.
+            // The procedure name concerns fuel, not inventory; each item shows one payee.
             cmd.CommandText = "sp_GMOFetchFinanceFuelPartiallyReporttop5";
             cmd.Connection = Getconnected.getconnecting();
             using (sdr = cmd.ExecuteReader())
@@ -68,8 +68,8 @@ public partial class Managerdashboard : System.Web.UI.Page
                     while (sdr.Read() == true)
                     {
 
-                        string fueltype = Convert.ToString(sdr[0]);
-                        rowdata = rowdata + "<li>#" + HttpUtility.HtmlEncode(fueltype) + "</li>";
+                        string payee = Convert.ToString(sdr[0]);
+                        rowdata = rowdata + "<li>#" + HttpUtility.HtmlEncode(payee) + "</li>";
                     }
                 }
             }
@@ -77,8 +77,7 @@ public partial class Managerdashboard : System.Web.UI.Page
         return rowdata;
     }
     /// <summary>
-    /// Column 0 is shown as the label and column 1 as the rupee amount; column 2 is read but not
-    /// shown.
+    /// Column 0 is shown as the label and column 1 as the rupee amount; column 2 is not shown.
     /// </summary>
     public string getinventoryunpaidlist()
     {
@@ -94,10 +93,9 @@ public partial class Managerdashboard : System.Web.UI.Page
                 {
                     while (sdr.Read() == true)
                     {
-                        string totalleft = Convert.ToString(sdr[0]);
-                        string inventorytype= Convert.ToString(sdr[2]);
-                        string usedto = Convert.ToString(sdr[1]);
-                        rowdata = rowdata + "<li>#" +  HttpUtility.HtmlEncode(totalleft) + " ( "+HttpUtility.HtmlEncode(usedto)+" Rs  )</li>";
+                        string payee = Convert.ToString(sdr[0]);
+                        string amount = Convert.ToString(sdr[1]);
+                        rowdata = rowdata + "<li>#" +  HttpUtility.HtmlEncode(payee) + " ( "+HttpUtility.HtmlEncode(amount)+" Rs  )</li>";
                     }
                 }
             }
@@ -105,7 +103,7 @@ public partial class Managerdashboard : System.Web.UI.Page
         return rowdata;
     }
     /// <summary>
-    /// Reads the paid-fuel procedure despite the method name; column 0 is the fuel type, 1 the
+    /// Reads the paid-fuel procedure despite the method name; column 0 is the payee, 1 the
     /// amount, 2 the paid date.
     /// </summary>
     public string getriderunpaidlist()
@@ -124,10 +122,10 @@ public partial class Managerdashboard : System.Web.UI.Page
                     {
                         string amount = Convert.ToString(sdr[1]);
                         string paiddate = Convert.ToString(sdr[2]);
-                        string fueltype = Convert.ToString(sdr[0]);
+                        string payee = Convert.ToString(sdr[0]);
                         // The class string with spaces is written exactly as it stands in the
                         // markup.
-                        rowdata = rowdata + "<li>#" + HttpUtility.HtmlEncode(fueltype) + "<span class='pull - right'><b>" + HttpUtility.HtmlEncode(amount) + " Rs</b> <small>"+HttpUtility.HtmlEncode(paiddate)+"</small></span></li>";
+                        rowdata = rowdata + "<li>#" + HttpUtility.HtmlEncode(payee) + "<span class='pull - right'><b>" + HttpUtility.HtmlEncode(amount) + " Rs</b> <small>"+HttpUtility.HtmlEncode(paiddate)+"</small></span></li>";
                     }
                 }
             }
@@ -135,8 +133,7 @@ public partial class Managerdashboard : System.Web.UI.Page
         return rowdata;
     }
     /// <summary>
-    /// Rows come from the unpaid fuel report; the local names follow a salary layout of id, name,
-    /// month, amount, advance, status.
+    /// Rows come from the unpaid fuel report: id, payee, due date, amount, paid, status.
     /// </summary>
     public string getsalary()
     {
@@ -154,14 +151,13 @@ public partial class Managerdashboard : System.Web.UI.Page
                     {
                         // Ids are read as Int32, the type of the column.
                         int id = Convert.ToInt32(sdr[0]);
-                        string employeename = Convert.ToString(sdr[1]);
-                        DateTime salarymonth1 = Convert.ToDateTime(sdr[2]);
-                        string salarymonth = salarymonth1.ToLongDateString();
-                        string salary = Convert.ToString(sdr[3]);
-                        string advance = Convert.ToString(sdr[4]);
+                        string payee = Convert.ToString(sdr[1]);
+                        string duedate = Convert.ToDateTime(sdr[2]).ToLongDateString();
+                        string amount = Convert.ToString(sdr[3]);
+                        string paid = Convert.ToString(sdr[4]);
                         string status = Convert.ToString(sdr[5]);
-                        // Column 3 gets no " Rs" suffix while the advance column does.
-                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(employeename) + "</td><td><span>" + HttpUtility.HtmlEncode(salarymonth) + "</span></td><td><span class='label bg-green'>" + HttpUtility.HtmlEncode(salary) + "</span></td><td><span class='label bg-orange'>" + HttpUtility.HtmlEncode(advance) + " Rs</span></td><td><span class='label bg-red'>" + HttpUtility.HtmlEncode(status) + "</span></span></td></tr>";
+                        // The amount gets no " Rs" suffix while the paid column does.
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(payee) + "</td><td><span>" + HttpUtility.HtmlEncode(duedate) + "</span></td><td><span class='label bg-green'>" + HttpUtility.HtmlEncode(amount) + "</span></td><td><span class='label bg-orange'>" + HttpUtility.HtmlEncode(paid) + " Rs</span></td><td><span class='label bg-red'>" + HttpUtility.HtmlEncode(status) + "</span></span></td></tr>";
                     }
                 }
             }
@@ -186,13 +182,12 @@ public partial class Managerdashboard : System.Web.UI.Page
                     while (sdr.Read() == true)
                     {
                         int id = Convert.ToInt32(sdr[0]);
-                        string employeename = Convert.ToString(sdr[1]);
-                        DateTime salarymonth1 = Convert.ToDateTime(sdr[2]);
-                        string salarymonth = salarymonth1.ToLongDateString();
-                        string salary = Convert.ToString(sdr[3]);
-                        string advance = Convert.ToString(sdr[4]);
+                        string payee = Convert.ToString(sdr[1]);
+                        string duedate = Convert.ToDateTime(sdr[2]).ToLongDateString();
+                        string amount = Convert.ToString(sdr[3]);
+                        string paid = Convert.ToString(sdr[4]);
                         string status = Convert.ToString(sdr[5]);
-                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(employeename) + "</td><td><span>" + HttpUtility.HtmlEncode(salarymonth) + "</span></td><td><span class='label bg-green'>" + HttpUtility.HtmlEncode(salary) + "</span></td><td><span class='label bg-orange'>" + HttpUtility.HtmlEncode(advance) + " Rs</span></td><td><span class='label bg-red'>" + HttpUtility.HtmlEncode(status) + "</span></span></td></tr>";
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(payee) + "</td><td><span>" + HttpUtility.HtmlEncode(duedate) + "</span></td><td><span class='label bg-green'>" + HttpUtility.HtmlEncode(amount) + "</span></td><td><span class='label bg-orange'>" + HttpUtility.HtmlEncode(paid) + " Rs</span></td><td><span class='label bg-red'>" + HttpUtility.HtmlEncode(status) + "</span></span></td></tr>";
                     }
                 }
             }

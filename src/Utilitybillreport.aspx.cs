@@ -44,16 +44,14 @@ public partial class Utilitybillreport : System.Web.UI.Page
                         String BillingCategory = Convert.ToString(sdr[1]);
 
                         long Amount = Convert.ToInt64(sdr[2]);
-                        DateTime Billdate = Convert.ToDateTime(sdr[3]);
-                        String Sbilldate = Billdate.ToLongDateString();
-                        DateTime Duedate = Convert.ToDateTime(sdr[4]);
-                        String Sduedate = Duedate.ToLongDateString();
+                        String Billdate = Convert.ToDateTime(sdr[3]).ToLongDateString();
+                        String Duedate = Convert.ToDateTime(sdr[4]).ToLongDateString();
 
                         String Paidbill = sdr[5].ToString();
                         String Billstatus = sdr[6].ToString();
 
 
-                        content = content + "<tr><td>" + utilitybillid + "</td><td>" + HttpUtility.HtmlEncode(BillingCategory) + "</td><td>" +Amount+" Rs</td><td>" +HttpUtility.HtmlEncode(Sbilldate)+"</td><td>"+HttpUtility.HtmlEncode(Sduedate)+"</td><td>"+HttpUtility.HtmlEncode(Paidbill)+"</td><td>"+HttpUtility.HtmlEncode(Billstatus)+"</td></tr>";
+                        content = content + "<tr><td>" + utilitybillid + "</td><td>" + HttpUtility.HtmlEncode(BillingCategory) + "</td><td>" +Amount+" Rs</td><td>" +HttpUtility.HtmlEncode(Billdate)+"</td><td>"+HttpUtility.HtmlEncode(Duedate)+"</td><td>"+HttpUtility.HtmlEncode(Paidbill)+"</td><td>"+HttpUtility.HtmlEncode(Billstatus)+"</td></tr>";
                     }
                 }
 

@@ -46,13 +46,13 @@ public partial class employeepaidsalaryreport : System.Web.UI.Page
                         // Every value read from the database is HTML-encoded before it goes into
                         // the markup.
                         String EmployeeName = Server.HtmlEncode(Convert.ToString(sdr[1])),
-                               EmployeeType = Server.HtmlEncode(Convert.ToString(sdr[2])), 
-                               billamount = Server.HtmlEncode(Convert.ToString(sdr[3])),
+                               SalaryMonth = Server.HtmlEncode(Convert.ToString(sdr[2])), 
+                               amount = Server.HtmlEncode(Convert.ToString(sdr[3])),
                                strdate = Server.HtmlEncode(Convert.ToDateTime(sdr[4]).ToLongDateString()),
-                               accoutnholderWID = Server.HtmlEncode(Convert.ToString(sdr[5])),
-                               description = Server.HtmlEncode(Convert.ToString(sdr[6]));
+                               accountholder = Server.HtmlEncode(Convert.ToString(sdr[5])),
+                               method = Server.HtmlEncode(Convert.ToString(sdr[6]));
                         // The column order here has to match the header cells in the page markup.
-                        str1 += "<tr><td>" + sno + "</td><td>" + EmployeeName + "</td><td>" + EmployeeType + "</td><td>"  + billamount + " Rs</td><td>" + strdate + "</td><td>" + accoutnholderWID + "</td><td>" + description + "</td></tr>";
+                        str1 += "<tr><td>" + sno + "</td><td>" + EmployeeName + "</td><td>" + SalaryMonth + "</td><td>"  + amount + " Rs</td><td>" + strdate + "</td><td>" + accountholder + "</td><td>" + method + "</td></tr>";
                     }
                 }
             }

@@ -41,24 +41,22 @@ public partial class financefullpaidpayoderchequereport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        int EmployeeId = Convert.ToInt32(sdr[0]);
-                        String EmployeeName = Convert.ToString(sdr[1]);
+                        int FinanceId = Convert.ToInt32(sdr[0]);
+                        String Payee = Convert.ToString(sdr[1]);
 
-                        String UtilityType = Convert.ToString(sdr[2]);
+                        String Comments = Convert.ToString(sdr[2]);
                        
                         String Amount = Convert.ToString(sdr[3]);
                         String CPaid = Convert.ToString(sdr[4]);
-                        DateTime Paiddate = Convert.ToDateTime(sdr[5]);
-                        String SPaiddate = Paiddate.ToLongDateString();
-                        String Branch = Convert.ToString(sdr[6]);
-                        DateTime paid = Convert.ToDateTime(sdr[7]);
-                        String paidd = paid.ToShortDateString();
+                        String Duedate = Convert.ToDateTime(sdr[5]).ToLongDateString();
+                        String Chequeno = Convert.ToString(sdr[6]);
+                        String Paiddate = Convert.ToDateTime(sdr[7]).ToShortDateString();
                         String Paymentmethod = Convert.ToString(sdr[8]);
                         String Bank = Convert.ToString(sdr[9]);
                         String Accountowner = Convert.ToString(sdr[10]);
 
 
-                        content = content + "<tr><td>" + EmployeeId + "</td><td>" + HttpUtility.HtmlEncode(EmployeeName) + "</td><td>" + HttpUtility.HtmlEncode(UtilityType) + "</td><td>" + HttpUtility.HtmlEncode(Amount) + " Rs</td><td>" + HttpUtility.HtmlEncode(CPaid) + " Rs</td><td>" + HttpUtility.HtmlEncode(SPaiddate) + "</td><td>" + HttpUtility.HtmlEncode(Branch) + "</td><td>" +HttpUtility.HtmlEncode(Bank)+"</td><td>"+ HttpUtility.HtmlEncode(Paymentmethod) + "</td><td>" +HttpUtility.HtmlEncode(paidd)+"</td><td>" +HttpUtility.HtmlEncode(Accountowner)+ "</td></tr>";
+                        content = content + "<tr><td>" + FinanceId + "</td><td>" + HttpUtility.HtmlEncode(Payee) + "</td><td>" + HttpUtility.HtmlEncode(Comments) + "</td><td>" + HttpUtility.HtmlEncode(Amount) + " Rs</td><td>" + HttpUtility.HtmlEncode(CPaid) + " Rs</td><td>" + HttpUtility.HtmlEncode(Duedate) + "</td><td>" + HttpUtility.HtmlEncode(Chequeno) + "</td><td>" +HttpUtility.HtmlEncode(Bank)+"</td><td>"+ HttpUtility.HtmlEncode(Paymentmethod) + "</td><td>" +HttpUtility.HtmlEncode(Paiddate)+"</td><td>" +HttpUtility.HtmlEncode(Accountowner)+ "</td></tr>";
                     }
                 }
 

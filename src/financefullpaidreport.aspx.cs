@@ -38,23 +38,21 @@ public partial class financefullpaidreport : System.Web.UI.Page
                     while (sdr.Read() == true)
                     {
                         int id = Convert.ToInt32(sdr[0]);
-                        string billname = Convert.ToString(sdr[1]);
+                        string payee = Convert.ToString(sdr[1]);
                         string methodtype = Convert.ToString(sdr[2]);
-                        DateTime paiddate1 = Convert.ToDateTime(sdr[3]);
                         // The paid date uses the short format while the cheque date uses the long
                         // one.
-                        string paiddate = paiddate1.ToShortDateString();
+                        string paiddate = Convert.ToDateTime(sdr[3]).ToShortDateString();
                         string cheqname = Convert.ToString(sdr[4]);
                         string cheqamount = Convert.ToString(sdr[5]);
                         // Convert.ToDateTime throws on DBNull, so for a payment with no cheque date
                         // the procedure gives its paid date.
-                        DateTime cheqdatetime1 = Convert.ToDateTime(sdr[6]);
-                        string cheqdatetime = cheqdatetime1.ToLongDateString();
-                        string banknaem = Convert.ToString(sdr[7]);
+                        string cheqdatetime = Convert.ToDateTime(sdr[6]).ToLongDateString();
+                        string bankname = Convert.ToString(sdr[7]);
                         string status = Convert.ToString(sdr[8]);
                         // Every text cell goes through HtmlEncode; only the numeric id is written
                         // raw.
-                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(billname) + "</td><td>" + HttpUtility.HtmlEncode(methodtype) + "</td><td>" + HttpUtility.HtmlEncode(paiddate) + "</td><td>" + HttpUtility.HtmlEncode(cheqname) + "</td><td>" + HttpUtility.HtmlEncode(cheqamount) + "</td><td>" + HttpUtility.HtmlEncode(cheqdatetime) + "</td><td>" + HttpUtility.HtmlEncode(banknaem) + "</td><td>" + HttpUtility.HtmlEncode(status) + "</td></tr>";
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(payee) + "</td><td>" + HttpUtility.HtmlEncode(methodtype) + "</td><td>" + HttpUtility.HtmlEncode(paiddate) + "</td><td>" + HttpUtility.HtmlEncode(cheqname) + "</td><td>" + HttpUtility.HtmlEncode(cheqamount) + "</td><td>" + HttpUtility.HtmlEncode(cheqdatetime) + "</td><td>" + HttpUtility.HtmlEncode(bankname) + "</td><td>" + HttpUtility.HtmlEncode(status) + "</td></tr>";
                     }
                 }
             }

@@ -41,20 +41,20 @@ public partial class financepartiallypaidchequepayoderreport : System.Web.UI.Pag
                     {
                         // The serial number is read as a 32-bit value, the type of the column.
                         int sno = Convert.ToInt32(sdr[0]);
-                        String co = Server.HtmlEncode(Convert.ToString(sdr[1])),
+                        String payee = Server.HtmlEncode(Convert.ToString(sdr[1])),
                                comments = Server.HtmlEncode(Convert.ToString(sdr[2])),
-                               financename = Server.HtmlEncode(Convert.ToString(sdr[3])), 
-                               financeamount = Server.HtmlEncode(Convert.ToString(sdr[4])),
+                               financeamount = Server.HtmlEncode(Convert.ToString(sdr[3])), 
+                               paidamount = Server.HtmlEncode(Convert.ToString(sdr[4])),
                                strduedate = Server.HtmlEncode(Convert.ToDateTime(sdr[5]).ToLongDateString()),
                                chequeno = Server.HtmlEncode(Convert.ToString(sdr[6])),
                                stramountpaiddate = Server.HtmlEncode(Convert.ToDateTime(sdr[7]).ToShortDateString()),
-                                amounts = Server.HtmlEncode(Convert.ToString(sdr[8])),
-                               minus = Server.HtmlEncode(Convert.ToString(sdr[9])),
-                               desc = Server.HtmlEncode(Convert.ToString(sdr[10]));
-                        // Cells are written in a different order from the reader columns: minus
-                        // goes before amounts, and the paid date comes after both. The header
+                                totalpaid = Server.HtmlEncode(Convert.ToString(sdr[8])),
+                               remaining = Server.HtmlEncode(Convert.ToString(sdr[9])),
+                               method = Server.HtmlEncode(Convert.ToString(sdr[10]));
+                        // Cells are written in a different order from the reader columns: remaining
+                        // goes before totalpaid, and the paid date comes after both. The header
                         // markup has to follow this order.
-                        str1 += "<tr><td>" + sno + "</td><td>" + co + "</td><td>" + comments + "</td><td>" + financename + " Rs</td><td>" + financeamount + " Rs</td><td>" + strduedate + "</td><td>" + chequeno + "</td><td>" + minus + "</td><td>" + amounts + "</td><td>" + stramountpaiddate + "</td><td>" + desc + "</td></tr>";
+                        str1 += "<tr><td>" + sno + "</td><td>" + payee + "</td><td>" + comments + "</td><td>" + financeamount + " Rs</td><td>" + paidamount + " Rs</td><td>" + strduedate + "</td><td>" + chequeno + "</td><td>" + remaining + "</td><td>" + totalpaid + "</td><td>" + stramountpaiddate + "</td><td>" + method + "</td></tr>";
 
                     }
                 }

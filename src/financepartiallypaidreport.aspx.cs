@@ -40,26 +40,24 @@ public partial class financepartiallypaidreport : System.Web.UI.Page
                 {
                     while (sdr.Read())
                     {
-                        int EmployeeId = Convert.ToInt32(sdr[0]);
-                        String EmployeeName = Convert.ToString(sdr[1]);
+                        int FinanceId = Convert.ToInt32(sdr[0]);
+                        String Payee = Convert.ToString(sdr[1]);
 
-                        String UtilityType = Convert.ToString(sdr[2]);
+                        String Comments = Convert.ToString(sdr[2]);
                        
-                        DateTime Paiddate = Convert.ToDateTime(sdr[3]);
-                        String short1 = Paiddate.ToShortDateString();
+                        String Paiddate = Convert.ToDateTime(sdr[3]).ToShortDateString();
                         String Amount = Convert.ToString(sdr[4]);
                         String CPaid = Convert.ToString(sdr[5]);
                         
-                        DateTime Billpaiddate = Convert.ToDateTime(sdr[6]);
+                        String Duedate = Convert.ToDateTime(sdr[6]).ToLongDateString();
 
-                        String SPaiddate = Billpaiddate.ToLongDateString();
-                        String Branch = Convert.ToString(sdr[7]);
+                        String Chequeno = Convert.ToString(sdr[7]);
                         
                         String Paymentmethod = Convert.ToString(sdr[8]);
                         String Bank = Convert.ToString(sdr[9]);
 
 
-                        content = content + "<tr><td>" + EmployeeId + "</td><td>" + HttpUtility.HtmlEncode(EmployeeName) + "</td><td>" + HttpUtility.HtmlEncode(UtilityType) + "</td><td>" +HttpUtility.HtmlEncode(short1)+"</td><td>"+ HttpUtility.HtmlEncode(Amount) + "</td><td>" + HttpUtility.HtmlEncode(CPaid) + "</td><td>" + HttpUtility.HtmlEncode(SPaiddate) + "</td><td>"+ HttpUtility.HtmlEncode(Branch) + "</td><td>" +HttpUtility.HtmlEncode(Paymentmethod)+"</td><td>"+ HttpUtility.HtmlEncode(Bank) + "</td></tr>";
+                        content = content + "<tr><td>" + FinanceId + "</td><td>" + HttpUtility.HtmlEncode(Payee) + "</td><td>" + HttpUtility.HtmlEncode(Comments) + "</td><td>" +HttpUtility.HtmlEncode(Paiddate)+"</td><td>"+ HttpUtility.HtmlEncode(Amount) + "</td><td>" + HttpUtility.HtmlEncode(CPaid) + "</td><td>" + HttpUtility.HtmlEncode(Duedate) + "</td><td>"+ HttpUtility.HtmlEncode(Chequeno) + "</td><td>" +HttpUtility.HtmlEncode(Paymentmethod)+"</td><td>"+ HttpUtility.HtmlEncode(Bank) + "</td></tr>";
                     }
                 }
 

@@ -39,15 +39,14 @@ public partial class financeunpaidreport : System.Web.UI.Page
                     {
                         // Ids are read as Int32, the type of the column.
                         int id = Convert.ToInt32(sdr[0]);
-                        string billname = Convert.ToString(sdr[1]);
-                        DateTime issuedate1 = Convert.ToDateTime(sdr[2]);
-                        string issuedate = issuedate1.ToLongDateString();
+                        string payee = Convert.ToString(sdr[1]);
+                        string entrydate = Convert.ToDateTime(sdr[2]).ToLongDateString();
                         // Amounts and due date are kept as database text, so their format is
                         // whatever ToString gives for the column type.
-                        string AmountWithinTheDatebefore = Convert.ToString(sdr[3]);
-                        string Amountwithinthedateafter = Convert.ToString(sdr[4]);
+                        string amount = Convert.ToString(sdr[3]);
+                        string remaining = Convert.ToString(sdr[4]);
                         string duedate = Convert.ToString(sdr[5]);
-                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(billname) + "</td><td>" + HttpUtility.HtmlEncode(issuedate) + "</td><td>" + HttpUtility.HtmlEncode(AmountWithinTheDatebefore) + "</td><td>" + HttpUtility.HtmlEncode(Amountwithinthedateafter) + "</td><td>" + HttpUtility.HtmlEncode(duedate) + "</td></tr>";
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(payee) + "</td><td>" + HttpUtility.HtmlEncode(entrydate) + "</td><td>" + HttpUtility.HtmlEncode(amount) + "</td><td>" + HttpUtility.HtmlEncode(remaining) + "</td><td>" + HttpUtility.HtmlEncode(duedate) + "</td></tr>";
                     }
                 }
             }

@@ -41,19 +41,17 @@ public partial class utilitypartiallypaidreport : System.Web.UI.Page
                     {
                         // The id is read as Int32, the type it is stored in.
                         int id = Convert.ToInt32(sdr[0]);
-                        string billname = Convert.ToString(sdr[1]);
+                        string category = Convert.ToString(sdr[1]);
                         // Amounts are read through ToInt64, the type they are stored in.
                         long PeriodBillAmount = Convert.ToInt64(sdr[2]);
                         long PaidAmount = Convert.ToInt64(sdr[3]);
-                        DateTime startdate1 = Convert.ToDateTime(sdr[4]);
-                        string startdate = startdate1.ToLongDateString();
-                        DateTime enddate1 = Convert.ToDateTime(sdr[5]);
-                        string enddate = enddate1.ToLongDateString();
-                        string category = sdr[6].ToString();
-                        string paid = sdr[7].ToString();
+                        string billdate = Convert.ToDateTime(sdr[4]).ToLongDateString();
+                        string duedate = Convert.ToDateTime(sdr[5]).ToLongDateString();
+                        string status = sdr[6].ToString();
+                        string lastpaid = sdr[7].ToString();
                         // Text columns go through HtmlEncode; id and amounts are numbers, so they
                         // are written as they are.
-                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(billname) + "</td><td>" + PeriodBillAmount + " Rs</td><td>" + PaidAmount + " Rs</td><td>" + HttpUtility.HtmlEncode(startdate) + "</td><td>" + HttpUtility.HtmlEncode(enddate) + "</td><td>" + HttpUtility.HtmlEncode(category) + "</td><td>" + HttpUtility.HtmlEncode(paid) + "</td></tr>";
+                        rowdata = rowdata + "<tr><td>" + id + "</td><td>" + HttpUtility.HtmlEncode(category) + "</td><td>" + PeriodBillAmount + " Rs</td><td>" + PaidAmount + " Rs</td><td>" + HttpUtility.HtmlEncode(billdate) + "</td><td>" + HttpUtility.HtmlEncode(duedate) + "</td><td>" + HttpUtility.HtmlEncode(status) + "</td><td>" + HttpUtility.HtmlEncode(lastpaid) + "</td></tr>";
                     }
                 }
             }

@@ -54,15 +54,15 @@ using System.Web.UI.HtmlControls;
 
                             // The id is read as Int32, the type of the column.
                             int utilityid = Convert.ToInt32(sdr[0]);
-                            string utilityname = Convert.ToString(sdr[1]);
+                            string category = Convert.ToString(sdr[1]);
                             // The bill is read through ToInt64, the type of its target.
                             long total_bill = Convert.ToInt64(sdr[2]);
                             string paid =Convert.ToString(sdr[3]);
-                            string date1 = Convert.ToDateTime(sdr[4]).ToLongDateString();
-                            string remarks = sdr[5].ToString();
+                            string duedate = Convert.ToDateTime(sdr[4]).ToLongDateString();
+                            string status = sdr[5].ToString();
                             // The id and bill are numbers and go in unencoded; every text column
                             // is HTML-encoded.
-                            utilitytable += "<tr><td>" + utilityid + "</td><td>" + HttpUtility.HtmlEncode(utilityname) + "</td><td>" + total_bill + " Rs" + "</td><td>" + HttpUtility.HtmlEncode(paid) + " Rs" + "</td><td>" + HttpUtility.HtmlEncode(date1) + "</td><td>" + HttpUtility.HtmlEncode(remarks) + "</td></tr>";
+                            utilitytable += "<tr><td>" + utilityid + "</td><td>" + HttpUtility.HtmlEncode(category) + "</td><td>" + total_bill + " Rs" + "</td><td>" + HttpUtility.HtmlEncode(paid) + " Rs" + "</td><td>" + HttpUtility.HtmlEncode(duedate) + "</td><td>" + HttpUtility.HtmlEncode(status) + "</td></tr>";
                         }
                     }
                 }
